@@ -1,0 +1,114 @@
+using System;
+using Common.Helper;
+using Common.Model;
+using Common.Model.Filter;
+using Common.Service.ServiceModel.Orders.Response;
+using Common.Service.ServiceModel.PaymentMethod;
+
+namespace Client.Services
+{
+    public partial class Service
+    {
+        public GetPaymentResponse GetPayment(long id)
+        {
+            try
+            {
+                var resp = _service.EncryptedClient.Post(new GetPaymentRequest(id));
+                return resp;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, 1000);
+                return null;
+            }
+
+        }
+
+        public PaymentsModel[] GetPayments(PaymentsFilter filter)
+        {
+            try
+            {
+                var resp = _service.EncryptedClient.Post(new GetPaymentsRequest(filter));
+                return resp.PaymentsModels;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, 1000);
+                return null;
+            }
+
+        }
+
+        public int GetPaymentsCount(PaymentsFilter filter)
+        {
+            try
+            {
+                var resp = _service.EncryptedClient.Post(new GetPaymentsCountRequest(filter));
+                return resp.Count;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, 1000);
+                return 0;
+            }
+        }
+
+        public AddOrUpdatePaymentResponse AddOrUpdatePayment(PaymentsModel currModel)
+        {
+            try
+            {
+                var resp = _service.EncryptedClient.Post(new AddOrUpdatePaymentRequest(currModel));
+                return resp;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, 1000);
+                return null;
+            }
+        }
+
+        public ConfirmedPaymentResponse ConfirmPayment(PaymentsModel currModel)
+        {
+            try
+            {
+                var resp = _service.EncryptedClient.Post(new ConfirmedPaymentRequest(currModel));
+                return resp;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, 1000);
+                return null;
+            }
+        }
+
+        public bool DeletePayments(PaymentsModel[] currModel)
+        {
+            try
+            {
+                var resp = _service.EncryptedClient.Post(new DeletePaymentsRequest(currModel));
+                return resp.Result;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, 1000);
+                return false;
+            }
+
+        }
+
+        public GetSummaryPaymentsResponse GetSummaryPayments(PaymentsFilter paymentsFilter)
+        {
+            try
+            {
+                var resp = _service.EncryptedClient.Post(new GetSummaryPaymentsRequest(paymentsFilter));
+                return resp;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, 1000);
+                return null;
+            }
+
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using ServiceStack;
+
+namespace Common.Service.ServiceModel.Documents;
+
+[Serializable]
+public class LoadDocToImportRequest : IReturn<LoadDocToImportResponse>
+{
+}

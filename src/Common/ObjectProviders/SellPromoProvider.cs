@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Client.Services;
+using Common.Helper;
+using Common.Model.Filter;
+using VisualApplicationFramework.Controls.Virtualization;
+using Model = Common.Model;
+
+namespace Client.ObjectProviders
+{
+    public class SellPromoProvider : IItemsProvider<Model.SellPromoModel>
+    {
+        private readonly Service _service;
+        private SellPromoFilter _filter;
+        private readonly GetFilter _getFilter;
+
+        public SellPromoProvider(Service service, GetFilter getFilter)
+        {
+            _service = service;
+            _getFilter = getFilter;
+        }
+
+        public int FetchCount()
+        {
+            try
+            {
+                var filter = _getFilter?.Invoke() as SellPromoFilter;
+                if (filter != null)
+                {
+                    _filter = filter;
+                    return _service.GetSellPromosCount(filter);
+                }
+                else
+                {
+                    return 0;
+                }
+            }
+            catch (Exception exception)
+            {
+                Logger.DebugError(exception);
+                return 0;
+            }
+        }
+
+        public IList<Model.SellPromoModel> FetchRange(int startIndex, int count)
+        {
+            try
+            {
+                var filter = _filter;
+                if (filter != null)
+                {
+                    filter.ItemsPerPage = count;
+                    filter.CurrentPage = startIndex / count;
+                    return _service.GetSellPromos(filter).SellPromoModels.ToList();
+                }
+                else
+                {
+                    return new List<Model.SellPromoModel>();
+                }
+            }
+            catch (Exception exception)
+            {
+                Logger.DebugError(exception);
+                return new List<Model.SellPromoModel>();
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using ServiceStack;
+
+namespace Common.Service.ServiceModel.AccountingAccounts.Request
+{
+    public class GetMainAccountingAccountsRequest : IReturn<GetMainAccountingAccountsResponse>
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+using ServiceStack;
+using System;
+
+namespace Common.Service.ServiceModel.Restaurant.Request;
+
+[Serializable]
+public class GetWaiterCatalogFileRequest : IReturn<byte[]>
+{
+}

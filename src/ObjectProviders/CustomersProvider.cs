@@ -1,0 +1,61 @@
+using Client.Services;
+using Common.Helper;
+using Common.Model;
+using Common.Model.Filter;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VisualApplicationFramework.Controls.Virtualization;
+
+namespace Client.ObjectProviders
+{
+    public class CustomersProvider : IItemsProvider<CustomerModel>
+    {
+        private readonly Service _service;
+        private readonly GetFilter _getFilter;
+        private CustomersFilter _filter;
+        public CustomersProvider(Service service, GetFilter getFilter)
+        {
+            _service = service;
+            _getFilter = getFilter;
+        }
+        public int FetchCount()
+        {
+            try
+            {
+                var data = _getFilter?.Invoke() as CustomersFilter;
+                if (data != null)
+                {
+                    _filter = data;
+                    return _service.GetCustomersCount(data).Count;
+                }
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+                return 0;
+            }
+        }
+
+        public IList<CustomerModel> FetchRange(int startIndex, int count)
+        {
+            try
+            {
+                var filter = _filter;
+                if (filter != null)
+                {
+                    filter.ItemsPerPage = count;
+                    filter.CurrentPage = startIndex / count;
+                    return _service.GetCustomers(filter).ToList();
+                }
+                return new List<CustomerModel>();
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+                return new List<CustomerModel>();
+            }
+        }
+    }
+}

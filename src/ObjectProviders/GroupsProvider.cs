@@ -1,0 +1,72 @@
+using Client.Services;
+using Common.Helper;
+using Common.Model;
+using Common.Model.Filter;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VisualApplicationFramework.Controls.Virtualization;
+
+namespace Client.ObjectProviders
+{
+    public class GroupsProvider : IItemsProvider<GroupsModel>
+    {
+        private readonly Service _service;
+        private readonly GetFilter _getFilter;
+        private GroupsFilter _filter;
+
+        public GroupsProvider(Service service, GetFilter getFilter)
+        {
+            _service = service;
+            _getFilter = getFilter;
+        }
+
+        public int FetchCount()
+        {
+            try
+            {
+                var data = _getFilter?.Invoke() as GroupsFilter;
+
+                if (data != null)
+                {
+                    _filter = data;
+
+                    return _service.GetGroupsCount(data);
+                }
+
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+
+                return 0;
+            }
+        }
+
+        public IList<GroupsModel> FetchRange(int startIndex, int count)
+        {
+            try
+            {
+                var filter = _filter;
+
+                if (filter != null)
+                {
+                    filter.ItemsPerPage = count;
+
+                    filter.CurrentPage = startIndex / count;
+
+                    return _service.GetGroups(filter).ToList();
+                }
+
+                return new List<GroupsModel>();
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+
+                return new List<GroupsModel>();
+            }
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using Client.Services;
+using Common.Helper;
+using Common.Model;
+using Common.Model.Filter;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VisualApplicationFramework.Controls.Virtualization;
+
+namespace Client.ObjectProviders
+{
+    public class ItemsCategoriesProvider : IItemsProvider<ItemsCategoryModel>
+    {
+        private readonly Service _service;
+        private readonly GetFilter _getFilter;
+
+        private ItemsCategoriesFilter _filter;
+
+        public ItemsCategoriesProvider(Service service, GetFilter getFilter)
+        {
+            _service = service;
+            _getFilter = getFilter;
+        }
+
+        public int FetchCount()
+        {
+            try
+            {
+                var data = _getFilter?.Invoke() as ItemsCategoriesFilter;
+
+                if (data != null)
+                {
+                    _filter = data;
+
+                    return _service.GetItemCategoriesCount(data);
+                }   
+
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+
+                return 0;
+            }
+        }
+
+        public IList<ItemsCategoryModel> FetchRange(int startIndex, int count)
+        {
+            try
+            {
+                var filter = _filter;
+
+                if (filter != null)
+                {
+                    filter.ItemsPerPage = count;
+
+                    filter.CurrentPage = startIndex / count;
+
+                    return _service.GetItemCategories(filter).ToList();
+                }
+
+                return new List<ItemsCategoryModel>();
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+
+                return new List<ItemsCategoryModel>();
+            }
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Client.Services;
+using Common.Helper;
+using Common.Model;
+using Common.Model.Filter;
+using VisualApplicationFramework.Controls.Virtualization;
+
+namespace Client.ObjectProviders
+{
+    public class RestaurantTotemDevicesProvider : IItemsProvider<RestaurantTotemDeviceModel>
+    {
+        private readonly Service _service;
+        private RestaurantTotemDevicesFilter _filter;
+        private readonly GetFilter _getFilter;
+
+        public RestaurantTotemDevicesProvider(Service service, GetFilter getFilter)
+        {
+            _service = service;
+            _getFilter = getFilter;
+        }
+
+        public int FetchCount()
+        {
+            try
+            {
+                var filter = _getFilter?.Invoke() as RestaurantTotemDevicesFilter;
+
+                if (filter is null)
+                    return 0;
+
+                _filter = filter;
+                return _service.GetRestaurantTotemDevicesCount(filter);
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+                return 0;
+            }
+        }
+
+        public IList<RestaurantTotemDeviceModel> FetchRange(int startIndex, int count)
+        {
+            try
+            {
+                var filter = _filter;
+                if (filter is null)
+                    return new List<RestaurantTotemDeviceModel>();
+
+                filter.ItemsPerPage = count;
+                filter.CurrentPage = startIndex / count;
+
+                return _service.GetRestaurantTotemDevices(filter).ToList();
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+                return new List<RestaurantTotemDeviceModel>();
+            }
+        }
+    }
+}

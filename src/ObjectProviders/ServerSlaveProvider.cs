@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Client.Services;
+using Common.Helper;
+using Common.Model;
+using Common.Model.Filter;
+using VisualApplicationFramework.Controls.Virtualization;
+
+namespace Client.ObjectProviders
+{
+    public class ServerSlaveProvider : IItemsProvider<ServerSlaveModel>
+    {
+        private readonly Service _service;
+        private ServerSlaveFilter _filter;
+        private readonly GetFilter _getFilter;
+
+        public ServerSlaveProvider(Service service, GetFilter getFilter)
+        {
+            _service = service;
+            _getFilter = getFilter;
+        }
+
+        public int FetchCount()
+        {
+            try
+            {
+                var filter = _getFilter?.Invoke() as ServerSlaveFilter;
+
+                if (filter is null)
+                {
+                    return 0;
+                }
+
+                _filter = filter;
+                return _service.GetServerSlavesCount(filter);
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+                return 0;
+            }
+        }
+
+        public IList<ServerSlaveModel> FetchRange(int startIndex, int count)
+        {
+            try
+            {
+                var filter = _filter;
+                if (filter is null)
+                    return new List<ServerSlaveModel>();
+
+                filter.ItemsPerPage = count;
+                filter.CurrentPage = startIndex / count;
+
+                return _service.GetServerSlaves(filter).ToList();
+            }
+            catch (Exception ex)
+            {
+                Logger.DebugError(ex);
+                return new List<ServerSlaveModel>();
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using Common.Service.ServiceHelper;
+using ServiceStack;
+
+namespace Common.Service.ServiceModel.Cap
+{
+    [System.Serializable]
+    public class GetCapsResponse : ResponseModel
+    {
+        public Model.CapTableModel[] CapModels { get; set; }
+
+        public GetCapsResponse(Model.CapTableModel[] capModels) : base(capModels != null)
+        {
+            CapModels = capModels;
+        }
+
+        public GetCapsResponse(System.Exception ex, int code) : base(ex, code)
+        {
+        }
+    }
+
+    [System.Serializable]
+    public class GetCapsRequest : ServiceStack.IReturn<GetCapsResponse>
+    {
+        public GetCapsRequest(Model.Filter.CapTableFilter vatFilter)
+        {
+            Filter = vatFilter;
+        }
+
+        /// <summary>
+        /// Filtre de la requête.
+        /// </summary>
+        public Model.Filter.CapTableFilter Filter { get; set; }
+    }
+}
