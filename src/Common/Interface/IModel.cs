@@ -1,0 +1,6 @@
+namespace Common.Interface
+{
+    public interface IModel
+    {
+    }
+}
