@@ -2,7 +2,6 @@ using System;
 using Common.Helper;
 using Common.Model;
 using Common.Model.Filter;
-using Common.Service.ServiceModel.Orders.Response;
 using Common.Service.ServiceModel.PaymentMethod;
 
 namespace Client.Services
