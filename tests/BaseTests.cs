@@ -1,0 +1,124 @@
+using System.IO;
+using System.Linq.Expressions;
+using System.Net.NetworkInformation;
+using Common.GlobalProperties;
+using Common.Helper;
+using StandardHelper.Enum;
+using Xunit;
+
+namespace Tests
+{
+    public class BaseTests
+    {
+        [Fact]
+        public void EanAddsCheckDigitAndBarcodeFontText()
+        {
+            Assert.Equal("5901234123457", EanHelper.EanNum("590123412345"));
+            Assert.Equal("5901234123457", EanHelper.EanNum("5901234123450"));
+            Assert.Equal("96385074", EanHelper.EanNum("9638507"));
+            Assert.Equal("", EanHelper.EanNum("59012341234A"));
+            Assert.Equal("9900000000420", EanHelper.EanNumForLastCall(42).Substring(0, 12) + "0");
+            Assert.Equal(EanHelper.Ean(EanHelper.EanNum("990000000042")), EanHelper.EanForLastCall(42));
+            Assert.StartsWith("5", EanHelper.Ean("590123412345"));
+            Assert.EndsWith("+", EanHelper.Ean("590123412345"));
+        }
+
+        [Fact]
+        public void LoggerWritesTheEntry()
+        {
+            // Mono keeps the Event Log as files under the folder this variable names.
+            var store = Path.Combine(Path.GetTempPath(), "nerp-eventlog");
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + store);
+            Logger.SetLogLevel(LoggerLevel.Verbose);
+            var marker = "base-test-" + Guid.NewGuid();
+            Logger.Error(marker);
+            Logger.VerboseWarning(marker + "-verbose");
+            Logger.SetLogLevel(LoggerLevel.Normal);
+            Logger.DebugInfo(marker + "-debug");
+            var text = string.Join("\n", Directory.GetFiles(store, "*", SearchOption.AllDirectories).Select(File.ReadAllText));
+            Assert.Contains(marker, text);
+            Assert.Contains(marker + "-verbose", text);
+            Assert.DoesNotContain(marker + "-debug", text);
+            Assert.Contains("BaseTests.cs", LogHelper.Trace("x"));
+        }
+
+        [Fact]
+        public void Md5IsUpperHex()
+        {
+            Assert.Equal("900150983CD24FB0D6963F7D28E17F72", Md5Helper.CreateMD5("abc"));
+        }
+
+        [Fact]
+        public void ColorNamesAreTheNearest()
+        {
+            Assert.Equal("Red", ColorHelper.getColorNameFromHexRgb("#FE0101", ColorHelper.ColorsList).Name);
+            Assert.Equal("Blue", ColorHelper.getColorNameFromHexBgr("#FE0101", ColorHelper.ColorsList).Name);
+            Assert.Null(ColorHelper.getColorNameFromHexRgb("#FFF", ColorHelper.ColorsList));
+            Assert.Equal("#0A0B0C", ColorHelper.gexHexColor(12, 11, 10));
+            Assert.Equal("255", ColorHelper.GetColorPorRev("#FF0000"));
+        }
+
+        [Fact]
+        public void NetworkProbesOnLoopback()
+        {
+            Assert.Equal(IPStatus.Success, NetHelper.TryPing("127.0.0.1", 2000));
+            Assert.Equal(IPStatus.BadDestination, NetHelper.TryPing(" ", 2000));
+            Assert.Equal("127.0.0.1", NetHelper.GetHost("127.0.0.1:8080"));
+            Assert.NotNull(NetHelper.GetLocalIPAddress());
+        }
+
+        [Fact]
+        public void PredicatesCombine()
+        {
+            Expression<Func<int, bool>> even = x => x % 2 == 0;
+            Expression<Func<int, bool>> big = x => x > 10;
+            var and = even.AndAlso(big).Compile();
+            var or = even.OrElse(big).Compile();
+            Assert.True(and(12));
+            Assert.False(and(8));
+            Assert.True(or(8));
+            Assert.True(or(11));
+            Assert.False(or(7));
+        }
+
+        [Fact]
+        public void BuffersKeepTheirRules()
+        {
+            var changed = 0;
+            var concurrent = new ConcurrentBuffer<string>("a");
+            concurrent.OnValueChanged += (s, e) => changed++;
+            concurrent.Value = "b";
+            Assert.Equal("b", concurrent.GetValueAndEmpty());
+            Assert.Null(concurrent.Value);
+            Assert.Equal(1, changed);
+
+            var limited = new LimitedBuffer<string>(TimeSpan.Zero, 2);
+            foreach (var s in new[] { "x", "y", "z" })
+            {
+                limited.Add(s);
+                System.Threading.Thread.Sleep(5);
+            }
+            Assert.Equal(2, limited.Count());
+            Assert.Equal("y", limited.First());
+            Assert.Equal("z", limited.PopLast());
+            Assert.False(limited.Exist("z"));
+
+            var expiring = new LimitedBuffer<string>(TimeSpan.FromMilliseconds(50));
+            expiring.Add("old");
+            System.Threading.Thread.Sleep(120);
+            Assert.True(expiring.IsEmpty || expiring.Count() == 0);
+        }
+
+        [Fact]
+        public void DbNameAndAddressRules()
+        {
+            Assert.Equal("ERP", GlobalStaticMethods.DbNameOrDefault("  "));
+            Assert.Equal("Shop", GlobalStaticMethods.DbNameOrDefault(" Shop "));
+            Assert.Equal("10.0.0.5", GlobalStaticMethods.DbAddressOrDefault(null, "10.0.0.5"));
+            Assert.True(GlobalStaticMethods.IsLocalDbAddress("localhost\\SQLEXPRESS"));
+            Assert.True(GlobalStaticMethods.IsLocalDbAddress(".:1433"));
+            Assert.True(GlobalStaticMethods.IsLocalDbAddress(null));
+            Assert.False(GlobalStaticMethods.IsLocalDbAddress("db.example.org"));
+        }
+    }
+}
