@@ -4,7 +4,6 @@ using Common.Enum;
 using Common.GlobalProperties;
 using Common.Helper;
 using Common.Helper.Extention;
-using Common.Interfaces.ClientComponents;
 using Common.Model;
 using Common.Model.Internal;
 using Common.Service.ServiceHelper;

@@ -2,10 +2,8 @@ namespace CR_ClientManagerService;
 
 using Common.Enum;
 using Common.Helper;
-using Common.Interfaces.CrystalReport;
 using Common.Model;
 using Common.Service.ServiceHelper;
-using Common.Service.ServiceModel.Login.DTO.Request;
 using Common.Service.ServiceModel.Login.Request;
 using Common.Service.ServiceModel.Login.Response;
 

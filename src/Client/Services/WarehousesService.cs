@@ -10,6 +10,8 @@ namespace Client.Services
 {
     public partial class Service
     {
+        private readonly CR_ClientManagerService.ClientManagerService _service;
+
         public WarehouseModel[] GetWarehouses(WarehouseFilter warehouseFilter)
         {
             try

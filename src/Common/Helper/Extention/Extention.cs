@@ -66,11 +66,6 @@ namespace Common.Helper.Extention
         #endregion
 
         #region Number
-        public static int ToInt(this long value)
-        {
-            return value > int.MaxValue ? int.MaxValue : value < int.MinValue ? int.MinValue : (int)value;
-        }
-
         public static string ToHex(this int value)
         {
             return value.ToString("X");

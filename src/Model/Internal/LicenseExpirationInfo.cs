@@ -1,0 +1,9 @@
+using System;
+
+namespace Common.Model.Internal
+{
+    [Serializable]
+    public class LicenseExpirationInfo : Models
+    {
+    }
+}
