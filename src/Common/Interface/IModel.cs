@@ -1,6 +1,11 @@
+using ServiceStack.Text;
+
 namespace Common.Interface
 {
-    public interface IModel
+    /// <summary>
+    /// A model that travels in callback messages as its runtime type (allowed by ServiceStack.Text).
+    /// </summary>
+    public interface IModel : IRuntimeSerializable
     {
     }
 }

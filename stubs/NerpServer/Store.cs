@@ -1,0 +1,143 @@
+// Stand-in for the NERP server: the in-memory store per model type, answering requests by their name.
+// - AddOrUpdate*: stores the model(s) of the request (a new ID when it has none) and answers them.
+// - Get*Count*: counts the stored models of the filter's type.  Get* whose response takes models: the stored
+//   models, paged by the filter's CurrentPage and ItemsPerPage, or the one whose ID the request names.
+// - Delete*: removes the models, or the IDs, the request names.
+// - Any other request: its response with Result true.
+// Other filter fields are not applied: that is the real server's work.
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Common.Model;
+using Common.Model.Filter;
+using Common.Service.ServiceHelper;
+using ServiceStack;
+
+namespace NerpServer
+{
+    public class Store
+    {
+        private readonly ConcurrentDictionary<Type, List<Models>> _models = new ConcurrentDictionary<Type, List<Models>>();
+        private long _lastId;
+
+        private List<Models> of(Type type) => _models.GetOrAdd(type, _ => new List<Models>());
+
+        public object Reply(object request)
+        {
+            var name = request.GetType().Name;
+            var responseType = request.GetType().GetInterfaces()
+                .First(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IReturn<>)).GetGenericArguments()[0];
+            var values = request.GetType().GetProperties().Select(p => p.GetValue(request)).Where(v => v != null).ToArray();
+            var models = values.SelectMany(v => v is Models m ? new[] { m } : v is IEnumerable e && !(v is string) ? e.OfType<Models>() : new Models[0]).ToArray();
+            var ids = values.SelectMany(v => v is long id ? new[] { id } : v is IEnumerable<long> e ? e : new long[0]).ToArray();
+            var filter = values.OfType<BaseFilter>().FirstOrDefault();
+            var modelType = modelTypeOf(responseType) ?? models.FirstOrDefault()?.GetType() ?? modelTypeByName(name);
+
+            lock (this)
+            {
+                if (name.StartsWith("AddOrUpdate"))
+                {
+                    foreach (var model in models)
+                    {
+                        var list = of(model.GetType());
+                        if (model.ID == 0)
+                            model.ID = ++_lastId;
+                        list.RemoveAll(m => m.ID == model.ID);
+                        list.Add(model);
+                    }
+                    return respond(responseType, models, models.Length);
+                }
+                if (name.StartsWith("Delete"))
+                {
+                    var type = models.FirstOrDefault()?.GetType() ?? modelType;
+                    var removed = type == null ? 0 : of(type).RemoveAll(m => ids.Contains(m.ID) || models.Any(x => x.ID == m.ID));
+                    return respond(responseType, new Models[0], removed, removed > 0);
+                }
+                var stored = modelType == null ? new List<Models>() : of(modelType);
+                if (name.StartsWith("Get") && name.Contains("Count"))
+                {
+                    return respond(responseType, stored.ToArray(), stored.Count);
+                }
+                if (name.StartsWith("Get") && ids.Length > 0 && (filter == null || !takesArray(responseType)))
+                {
+                    var found = stored.Where(m => ids.Contains(m.ID)).ToArray();
+                    return respond(responseType, found, found.Length);
+                }
+                if (name.StartsWith("Get"))
+                {
+                    IEnumerable<Models> page = stored;
+                    if (filter != null && filter.ItemsPerPage > 0)
+                        page = page.Skip(filter.CurrentPage * filter.ItemsPerPage).Take(filter.ItemsPerPage);
+                    var result = page.ToArray();
+                    return respond(responseType, result, stored.Count);
+                }
+                return respond(responseType, new Models[0], 0);
+            }
+        }
+
+        /// <summary>The model type a response carries: the element or type of its constructor's model parameter.</summary>
+        private static Type modelTypeOf(Type responseType)
+        {
+            foreach (var parameter in responseType.GetConstructors().SelectMany(c => c.GetParameters()))
+            {
+                var type = parameter.ParameterType.IsArray ? parameter.ParameterType.GetElementType() : parameter.ParameterType;
+                if (typeof(Models).IsAssignableFrom(type))
+                    return type;
+            }
+            return null;
+        }
+
+        private static bool takesArray(Type responseType) =>
+            responseType.GetConstructors().SelectMany(c => c.GetParameters()).Any(p => p.ParameterType.IsArray && isModel(p.ParameterType));
+
+        private static Type modelTypeByName(string requestName)
+        {
+            var entity = requestName.Replace("Request", "").Replace("Delete", "").Replace("Get", "").Replace("Count", "");
+            return Server.Types.FirstOrDefault(t => typeof(Models).IsAssignableFrom(t)
+                && (t.Name == entity + "Model" || t.Name == entity.TrimEnd('s') + "Model" || t.Name == entity + "sModel"));
+        }
+
+        /// <summary>Builds the response with its fullest constructor that takes what the store has.</summary>
+        private static object respond(Type responseType, Models[] models, int count, bool result = true)
+        {
+            foreach (var constructor in responseType.GetConstructors().OrderByDescending(c => c.GetParameters().Count(p => isModel(p.ParameterType))))
+            {
+                var parameters = constructor.GetParameters();
+                if (parameters.Any(p => typeof(Exception).IsAssignableFrom(p.ParameterType)))
+                    continue;
+                var args = parameters.Select(p => argument(p.ParameterType, models, count, result)).ToArray();
+                return setResult(constructor.Invoke(args), result);
+            }
+            return setResult(FormatterServices.GetUninitializedObject(responseType), result);
+        }
+
+        private static bool isModel(Type type) => typeof(Models).IsAssignableFrom(type.IsArray ? type.GetElementType() : type);
+
+        private static object argument(Type type, Models[] models, int count, bool result)
+        {
+            if (type.IsArray && typeof(Models).IsAssignableFrom(type.GetElementType()))
+            {
+                var matching = models.Where(m => type.GetElementType().IsInstanceOfType(m)).ToArray();
+                var array = Array.CreateInstance(type.GetElementType(), matching.Length);
+                Array.Copy(matching, array, matching.Length);
+                return array;
+            }
+            if (typeof(Models).IsAssignableFrom(type))
+                return models.FirstOrDefault(type.IsInstanceOfType);
+            var plain = Nullable.GetUnderlyingType(type) ?? type;
+            if (plain == typeof(int) || plain == typeof(long))
+                return Convert.ChangeType(count, plain);
+            if (plain == typeof(bool))
+                return result;
+            return type.IsValueType ? Activator.CreateInstance(type) : null;
+        }
+
+        private static object setResult(object response, bool result)
+        {
+            if (response is ResponseModel model && !model.Result)
+                model.Result = result;
+            return response;
+        }
+    }
+}

@@ -1,0 +1,91 @@
+using System.Net;
+using Client.ObjectProviders;
+using Common.Model;
+using Common.Model.Filter;
+using Common.Model.Internal;
+using Common.Service.ServiceHelper;
+using CR_ClientManagerService;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("server")]
+    public class ConnectionTests
+    {
+        private readonly ServerFixture _server;
+
+        public ConnectionTests(ServerFixture server)
+        {
+            _server = server;
+        }
+
+        [Fact]
+        public void ConnectsLogsInAndOut()
+        {
+            var manager = new ClientManagerService(ServerFixture.User, ServerFixture.Password, "127.0.0.1:" + _server.Port, 43);
+            Assert.True(manager.Connect().Result);
+            var login = manager.Login();
+            Assert.True(login.Result);
+            Assert.NotNull(manager.SymmetricKey);
+            Assert.Null(manager.ServerDbAddress);
+            Assert.True(manager.Logout(1));
+            manager.CloseConnection();
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            var (auth, events) = ServiceHelper.TryConnectAsync(ServerFixture.User, "wrong", _server.Port.ToString(), "127.0.0.1").Result;
+            Assert.Null(events);
+            Assert.Equal("-1", auth.ResponseStatus.ErrorCode);
+            Assert.False(new ClientManagerService(ServerFixture.User, "wrong", "127.0.0.1", 43, _server.Port).Connect().Result);
+        }
+
+        [Fact]
+        public void ServerPushReachesTheCallbacks()
+        {
+            var manager = _server.Connect(ServerFixture.User, ServerFixture.Password);
+            var token = new TaskCompletionSource<TokenModel>();
+            var expired = new TaskCompletionSource<LicenseExpirationInfo>();
+            var between = new TaskCompletionSource<LicenseExpirationInfo>();
+            manager.OnTokenChanged += (s, t) => token.TrySetResult(t);
+            manager.OnExpiredLicense += (s, l) => expired.TrySetResult(l);
+            manager.OnExpirationLicenseBetween += (s, l) => between.TrySetResult(l);
+            manager.InitCallback();
+            Thread.Sleep(500);
+            using (var web = new WebClient())
+            {
+                Assert.Equal("1", web.UploadString($"{_server.Server.BaseUrl}nerp/send?channel=UpdateToken&type=TokenModel", "{\"ID\":7,\"IsServerClient\":true}"));
+            }
+            _server.Server.Send("UpdateSessionHasExpired", new LicenseExpirationInfo { ID = 8 });
+            _server.Server.Send("UpdateUserHasExpired", new LicenseExpirationInfo { ID = 9 });
+            Assert.True(token.Task.Wait(10000));
+            Assert.True(token.Task.Result.IsServerClient);
+            Assert.True(expired.Task.Wait(10000));
+            Assert.Equal(8, expired.Task.Result.ID);
+            Assert.True(between.Task.Wait(10000));
+            Assert.Equal(9, between.Task.Result.ID);
+
+            manager.Unsubscribe("UpdateToken");
+            Thread.Sleep(300);
+            Assert.Equal(0, _server.Server.Send("UpdateToken", new TokenModel()));
+            manager.CloseConnection();
+        }
+
+        [Fact]
+        public void WarehousesCrudAndPaging()
+        {
+            var service = _server.Service;
+            var first = service.AddOrUpdateWarehouse(new WarehouseModel());
+            var second = service.AddOrUpdateWarehouse(new WarehouseModel());
+            Assert.NotEqual(first.ID, second.ID);
+            var filter = new WarehouseFilter();
+            var provider = new WarehousesProvider(service, () => filter);
+            var count = provider.FetchCount();
+            Assert.True(count >= 2);
+            Assert.Single(provider.FetchRange(1, 1));
+            Assert.True(service.DeleteWarehouse(new[] { first, second }));
+            Assert.Equal(count - 2, service.GetWarehousesCount(filter));
+        }
+    }
+}
