@@ -1,8 +1,6 @@
 using System;
-using Common.Enum.StockEnums;
 using Common.Helper;
 using Common.Model;
-using Common.Model.EntryStock;
 using Common.Model.Filter;
 using Common.Service.ServiceModel;
 

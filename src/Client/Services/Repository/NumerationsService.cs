@@ -5,7 +5,6 @@ using Common.Model.Filter;
 using Common.Service.ServiceModel.Documents;
 using Common.Service.ServiceModel.Items;
 using Common.Service.ServiceModel.Nation;
-using Common.Service.ServiceModel.NativeDocuments;
 using Common.Service.ServiceModel.Numerations.Request;
 using Common.Service.ServiceModel.Numerations.Response;
 

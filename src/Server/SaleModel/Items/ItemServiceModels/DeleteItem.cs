@@ -2,7 +2,6 @@ using Common.Service.ServiceHelper;
 
 using ServiceStack;
 
-using Flags = Common.Model.DB.Flag;
 using System;
 
 namespace Common.Service.ServiceModel.Items

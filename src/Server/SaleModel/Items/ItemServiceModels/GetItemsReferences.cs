@@ -5,7 +5,6 @@ using System;
 
 using Params = System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, object>>;
 using Filter = Common.Model.Filter;
-using ItemType = StandardHelper.Helper.Enums.ItemType;
 using Common.Enum;
 using Common.Model.Filter;
 using Common.Model;

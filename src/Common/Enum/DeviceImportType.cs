@@ -1,0 +1,12 @@
+namespace Common.Enum
+{
+    public enum DeviceImportType
+    {
+        Nerp,
+        SepSyrebex,
+        SepFazzoletto,
+        Ferd,
+        Qiwo,
+        Mobo
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Common.Model.Internal
+{
+    [Serializable]
+    public class ServerMsgModel
+    {
+        public int MsgCode { get; set; }
+    }
+}

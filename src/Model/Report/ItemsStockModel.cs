@@ -1,0 +1,9 @@
+using System;
+
+namespace Common.Model.Report
+{
+    [Serializable]
+    public class ItemsStockModel : Models
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Common.Model.View
+{
+    [Serializable]
+    public class ViewItemModel : Models
+    {
+    }
+}
