@@ -68,7 +68,7 @@ namespace Client.Services
     {
       try
       {
-        return _service.EncryptedClient.Post(new TakeNumerationRequest(itemPrefixModel));
+        return _service.EncryptedClient.Post(new TakeNumerationRequest(itemPrefixModel, true));
       }
       catch (Exception ex)
       {
@@ -228,7 +228,7 @@ namespace Client.Services
       catch (Exception ex)
       {
           Logger.Error(ex);
-          return new AddOrUpdatePriceTableResponse(ex);
+          return new AddOrUpdatePriceTableResponse(ex, 0);
       }
     }
     public AddOrUpdateItemsResponse AddOrUpdateItem(ItemModel itemModel)
@@ -240,7 +240,7 @@ namespace Client.Services
       catch (Exception ex)
       {
           Logger.Error(ex);
-          return new AddOrUpdateItemsResponse(ex);
+          return new AddOrUpdateItemsResponse(ex, 0);
       }
     }
     public AddItemReferenceResponse AddSuppReference(SupplierReferenceModel suppRefModel)
@@ -252,7 +252,7 @@ namespace Client.Services
       catch (Exception ex)
       {
           Logger.Error(ex);
-          return new AddItemReferenceResponse(ex);
+          return new AddItemReferenceResponse(ex, 0);
       }
     }
     public DeleteItemsResponse DeleteItems(long[] itemIds)
@@ -337,7 +337,7 @@ namespace Client.Services
     {
       try
       {
-        return _service.EncryptedClient.Post(new ImportBarcodesRequest(itemModel)).Result;
+        return _service.EncryptedClient.Post(new Common.Service.ServiceModel.Items.Request.ImportBarcodesRequest(itemModel)).Result;
       }
       catch (Exception ex)
       {
@@ -361,7 +361,7 @@ namespace Client.Services
     {
       try
       {
-        return _service.EncryptedClient.Post(new ImportItemPriceRequest(priceImportModel)).Result;
+        return _service.EncryptedClient.Post(new Common.Service.ServiceModel.Items.Request.ImportItemPriceRequest(priceImportModel)).Result;
       }
       
       catch (Exception ex)
@@ -407,7 +407,7 @@ namespace Client.Services
       catch (Exception ex)
       {
           Logger.Error(ex);
-          return new GetNextBalancePluResponse(ex);
+          return new GetNextBalancePluResponse(ex, 0);
       }
     }
     #endregion
@@ -421,7 +421,7 @@ namespace Client.Services
       catch (Exception ex)
       {
           Logger.Error(ex);
-          return new BulkUpdateItemsResponse(ex);
+          return new BulkUpdateItemsResponse(ex, 0);
       }
     }
     #endregion

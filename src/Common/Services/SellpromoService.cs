@@ -23,7 +23,7 @@ namespace Client.Services
         catch (Exception e)
         {
             Logger.DebugError(e);
-            return new GetSellPromoResponse(e);
+            return new GetSellPromoResponse(e, 0);
         }
     }
 
@@ -62,7 +62,7 @@ namespace Client.Services
         catch (Exception e)
         {
             Logger.DebugError(e);
-            return new AddOrUpdateSellPromoResponse(e);
+            return new AddOrUpdateSellPromoResponse(e, 0);
         }
     }
 
@@ -70,7 +70,7 @@ namespace Client.Services
     {
         try
         {
-            var numerationResponse = _service.EncryptedClient.Post(new TakeNumerationRequest(Common.Enum.NumerationType.SELL_PROMO));
+            var numerationResponse = _service.EncryptedClient.Post(new TakeNumerationRequest(Common.Enum.NumerationType.SELL_PROMO, true));
             return numerationResponse.Result ? numerationResponse.NumerationsModel.GetNumerationCode() : "";
         }
         catch (Exception e)
