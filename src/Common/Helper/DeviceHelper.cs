@@ -135,10 +135,10 @@ namespace Common.Helper
         public static string GetSerialMother()
         {
             String serialMother = " ";
-            ManagementObjectSearcher moSearcher =
-                new ManagementObjectSearcher(@"root\CIMV2", "SELECT * FROM Win32_BaseBoard");
             try
             {
+                ManagementObjectSearcher moSearcher =
+                    new ManagementObjectSearcher(@"root\CIMV2", "SELECT * FROM Win32_BaseBoard");
                 foreach (ManagementObject wmi_HD in moSearcher.Get())
                 {
                     serialMother = wmi_HD["SerialNumber"].ToString();
