@@ -87,5 +87,33 @@ namespace Tests
             Assert.True(service.DeleteWarehouse(new[] { first, second }));
             Assert.Equal(count - 2, service.GetWarehousesCount(filter));
         }
+
+        [Fact]
+        public void VatRatesCrudAndGridPaging()
+        {
+            var service = _server.Service;
+            var added = new[] { service.AddOrUpdateVat(new VatModel()), service.AddOrUpdateVat(new VatModel()) };
+            var filter = new VatFilter("", null, false, false);
+            var provider = new VatsProvider(service, () => filter);
+            var count = provider.FetchCount();
+            Assert.True(count >= 2);
+            Assert.Equal(2, provider.FetchRange(0, 2).Count);
+            Assert.Equal(0, new VatsProvider(service, () => null).FetchCount());
+            Assert.True(service.DeleteVats(added));
+            Assert.Equal(count - 2, service.GetVatsCount(filter));
+        }
+
+        [Fact]
+        public void NationsCrud()
+        {
+            var service = _server.Service;
+            var nation = service.AddOrUpdateNation(new NationModel());
+            Assert.NotEqual(0, nation.ID);
+            var filter = new NationsFilter();
+            Assert.Contains(service.GetNations(filter), n => n.ID == nation.ID);
+            Assert.True(service.GetNationsCount(filter) >= 1);
+            Assert.True(service.DeleteNation(new[] { nation }));
+            Assert.DoesNotContain(service.GetNations(filter), n => n.ID == nation.ID);
+        }
     }
 }

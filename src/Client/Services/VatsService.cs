@@ -1,6 +1,5 @@
 using System;
 using Common.Model;
-using Client.Helper;
 using Common.Helper;
 using Common.Service.ServiceModel.Vat;
 using Common.Model.Filter;

@@ -5,7 +5,6 @@ using Common.Model;
 using Common.Model.Filter;
 using Common.Service.ServiceModel.Documents;
 using Common.Service.ServiceModel.Nation;
-using Common.Service.ServiceModel.NativeDocuments;
 namespace Client.Services
 {
     public partial class Service
