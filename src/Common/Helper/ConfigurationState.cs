@@ -26,7 +26,7 @@ namespace Common.Helper
             if (readCommonValuesOnStartup)
                 ReadCommonValues();
 
-            _watcher.Path = "CurrentPath";
+            _watcher.Path = Path.GetDirectoryName(exeConfiguration.FilePath);
             _watcher.NotifyFilter = NotifyFilters.LastWrite;
             _watcher.Filter = Filename;
             _watcher.Changed += new FileSystemEventHandler(onChanged);
