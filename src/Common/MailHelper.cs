@@ -27,12 +27,10 @@ namespace Common.Helper
         public static void Init()
         {
             _smtp = new SmtpClient(ServerSMTP, ServerPortSMTP);
-            _smtp.UseDefaultCredentials = true;
             _smtp.Credentials = new NetworkCredential(Mail, Password);
             _smtp.EnableSsl = true;
 
             _smtpLog = new SmtpClient(ServerSMTP, ServerPortSMTP);
-            _smtpLog.UseDefaultCredentials = true;
             _smtpLog.Credentials = new NetworkCredential(Mail, Password);
             _smtpLog.EnableSsl = true;
 

@@ -60,7 +60,7 @@ namespace Common.Helper
                 using (Stream responseStream = response.GetResponseStream())
                 using (StreamReader reader = new StreamReader(responseStream))
                 {
-                    Console.WriteLine(reader.ReadToEnd());
+                    using (Stream file = System.IO.File.Create(System.IO.Path.Combine(directoryOutput, System.IO.Path.GetFileName(filePath)))) responseStream.CopyTo(file);
 
                     Console.WriteLine("Download Complete, status " + response.StatusDescription);
 
