@@ -1,6 +1,5 @@
 namespace Common.FunctionsHelper
 {
-    using System;
 
     public class MessageReceivedEventArgs : EventArgs
     {

@@ -1,0 +1,9 @@
+namespace Common.Enum
+{
+    public enum ChannelsComunication
+    {
+        UpdateToken,
+        UpdateSessionHasExpired,
+        UpdateUserHasExpired
+    }
+}

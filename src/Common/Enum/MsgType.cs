@@ -1,0 +1,24 @@
+namespace Common.Enum
+{
+    public enum MsgType
+    {
+        None,
+        application,
+        Pipe
+    }
+
+    public enum MsgSubType
+    {
+        None,
+        PipeRegister,
+        PipeStartup,
+        PipeFault,
+        PipeUnRegister
+    }
+
+    public enum CheckMode
+    {
+        All,
+        OneOfThem
+    }
+}

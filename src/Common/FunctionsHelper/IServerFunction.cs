@@ -1,0 +1,11 @@
+namespace Common.FunctionsHelper
+{
+    public interface IServerFunction
+    {
+        Enum.MsgType[] MsgTypes { get; }
+        Enum.MsgSubType[] MsgSubTypes { get; }
+        Enum.Functions Function { get; }
+
+        void GetModels(MsgModels msg);
+    }
+}
