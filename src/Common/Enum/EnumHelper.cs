@@ -10,5 +10,10 @@ namespace Common.Enum
             return System.Enum.GetValues(typeof(MsgSubType)).Cast<MsgSubType>()
                 .Where(r => r != MsgSubType.None && r.ToString().StartsWith(msgType.ToString()));
         }
+
+        public static T GetAttribute<T>(this System.Enum value) where T : System.Attribute
+        {
+            return EnumsNET.Enums.GetAttributes(value.GetType(), value)?.Get<T>();
+        }
     }
 }
