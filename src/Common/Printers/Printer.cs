@@ -8,7 +8,6 @@ using System.Windows.Documents;
 using StandardHelper.Models;
 using Common.Helper;
 using Common.Helper.Extention;
-using ServiceStack;
 
 namespace Common.Printers
 {
