@@ -4,36 +4,43 @@ using System.Threading;
 
 namespace Common.Helper
 {
+    /// <summary>
+    /// A queue emptied by its own worker thread: each item is handed to OnDequeue, in order.
+    /// </summary>
     public class QueueManager<T> : IDisposable
     {
-        private readonly ConcurrentQueue<T> _queue;
-        private readonly AutoResetEvent _signal;
+        private readonly ConcurrentQueue<T> _queue = new ConcurrentQueue<T>();
+        private readonly AutoResetEvent _signal = new AutoResetEvent(false);
         private readonly int _intervalElapsedMs;
         private volatile bool _continue;
 
+        public string Name { get; private set; }
+
+        /// <summary>Milliseconds to wait after each item.</summary>
         public int WaitNext { get; private set; }
+
+        public event EventHandler<DequeueEventArgs<T>> OnDequeue;
+        public event EventHandler<DequeueErrorEventArgs> OnDequeueError;
 
         public QueueManager(string name, bool enabled = true, int intervalElapsedSec = 1)
         {
-            _queue = new ConcurrentQueue<T>();
-            _signal = new AutoResetEvent(false);
-            _intervalElapsedMs = intervalElapsedSec * 1000;
-
+            Name = name;
+            _intervalElapsedMs = Math.Max(intervalElapsedSec, 1) * 1000;
+            _continue = enabled;
             if (enabled)
             {
-                _continue = true;
-                new Thread(run) { Name = name, IsBackground = true }.Start();
+                new Thread(run) { IsBackground = true, Name = name }.Start();
             }
         }
 
-        public void SetWaitNext(int milliseconds)
+        public void SetWaitNext(int waitNext)
         {
-            WaitNext = milliseconds;
+            WaitNext = waitNext;
         }
 
-        public void Enqueue(T data)
+        public void Enqueue(T item)
         {
-            _queue.Enqueue(data);
+            _queue.Enqueue(item);
             _signal.Set();
         }
 
@@ -41,21 +48,22 @@ namespace Common.Helper
         {
             while (_continue)
             {
-                _signal.WaitOne(_intervalElapsedMs);
-                while (_continue && _queue.TryDequeue(out T data))
+                while (_continue && _queue.TryDequeue(out var item))
                 {
                     try
                     {
-                        OnDequeue?.Invoke(this, new DequeueEventArgs<T>(data));
+                        OnDequeue?.Invoke(this, new DequeueEventArgs<T>(item));
                     }
                     catch (Exception ex)
                     {
                         OnDequeueError?.Invoke(this, new DequeueErrorEventArgs(ex));
                     }
-
                     if (WaitNext > 0)
+                    {
                         Thread.Sleep(WaitNext);
+                    }
                 }
+                _signal.WaitOne(_intervalElapsedMs);
             }
         }
 
@@ -64,12 +72,6 @@ namespace Common.Helper
             _continue = false;
             _signal.Set();
         }
-
-        public delegate void OnDequeueHandler(object sender, DequeueEventArgs<T> e);
-        public event OnDequeueHandler OnDequeue;
-
-        public delegate void OnDequeueErrorHandler(object sender, DequeueErrorEventArgs e);
-        public event OnDequeueErrorHandler OnDequeueError;
     }
 
     public class DequeueEventArgs<T> : EventArgs
