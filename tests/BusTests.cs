@@ -1,0 +1,95 @@
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Threading;
+using Common.Enum;
+using Common.FunctionsHelper;
+using Common.Model;
+using Common.Model.Internal;
+using FunctionHelper;
+using Xunit;
+
+namespace Tests
+{
+    public class BusTests
+    {
+        class Listener : ServerFunction
+        {
+            public readonly ConcurrentQueue<MsgModels> Received = new ConcurrentQueue<MsgModels>();
+            public Listener(MsgType msgType) : base(Functions.None, msgType) { }
+            public Listener(MsgSubType msgSubType) : base(Functions.None, msgSubType) { }
+            protected override void OnStartup() { }
+            protected override void IncomingMsg(MsgModels msg) => Received.Enqueue(msg);
+            public override void Stop() { }
+            public bool OnServer => IsOnServerContext;
+            protected override void dispose() { }
+        }
+
+        class PipeWatcher : Listener
+        {
+            public PipeWatcher() : base(MsgType.Pipe) { }
+        }
+
+        class StartupWatcher : Listener
+        {
+            public StartupWatcher() : base(MsgSubType.PipeStartup) { }
+        }
+
+        static bool Got(Listener to, MsgSubType subType, string from) =>
+            SpinWait.SpinUntil(() => to.Received.Any(m => m.MsgSubType == subType && m.TryGetModel(out ServerFunctionInfoModel info) && info.Name == from), 3000);
+
+        [Fact]
+        public void TwoFunctionsRegisterExchangeAndUnregister()
+        {
+            PipeWatcher pipe = null;
+            StartupWatcher startup = null;
+            void StartServer()
+            {
+                pipe = new PipeWatcher();
+                startup = new StartupWatcher();
+            }
+            StartServer();
+            Assert.True(startup.OnServer);
+
+            Assert.True(Got(pipe, MsgSubType.PipeRegister, nameof(StartupWatcher)));
+            startup.Start();
+            Assert.True(Got(pipe, MsgSubType.PipeStartup, nameof(StartupWatcher)));
+            pipe.Start();
+            Assert.True(Got(startup, MsgSubType.PipeStartup, nameof(PipeWatcher)));
+            Assert.DoesNotContain(startup.Received, m => m.MsgSubType != MsgSubType.PipeStartup);
+            Assert.DoesNotContain(pipe.Received, m => m.Sender == pipe);
+
+            Pipe.Instance().Unregister(startup);
+            var before = startup.Received.Count;
+            pipe.Start();
+            Thread.Sleep(300);
+            Assert.Equal(before, startup.Received.Count);
+
+            startup.Dispose();
+            Assert.True(Got(pipe, MsgSubType.PipeUnRegister, nameof(StartupWatcher)));
+            Assert.Null(startup.IsAlive);
+            pipe.Dispose();
+        }
+
+        [Fact]
+        public void MessageRules()
+        {
+            Assert.Equal(new[] { MsgSubType.PipeRegister, MsgSubType.PipeStartup, MsgSubType.PipeFault, MsgSubType.PipeUnRegister }, EnumHelper.GetSubMsgByMsgType(MsgType.Pipe).ToArray());
+            Assert.Empty(EnumHelper.GetSubMsgByMsgType(MsgType.application));
+
+            var info = new ServerFunctionInfoModel("f");
+            var msg = new MsgModels(null, MsgType.Pipe, MsgSubType.PipeFault, new Models(), info);
+            Assert.True(msg.CheckTypes(MsgType.Pipe, MsgSubType.PipeRegister, MsgSubType.PipeFault));
+            Assert.False(msg.CheckTypes(CheckMode.All, MsgSubType.PipeRegister, MsgSubType.PipeFault));
+            Assert.True(msg.CheckTypes(MsgType.Pipe));
+            Assert.True(msg.TryGetModel(out ServerFunctionInfoModel found) && found == info);
+            Assert.True(msg.TryGetModels(out Models[] all) && all.Length == 2);
+            Assert.True(msg.TryGetModels(out Models[] exact, true) && exact.Length == 1);
+
+            CallbackMsg callback = null;
+            PipeCallback.Instance().OnDequeueCallback += (s, e) => callback = e;
+            var sent = new CallbackMsg(info, "subscriber");
+            PipeCallback.Instance().Send(sent);
+            Assert.True(SpinWait.SpinUntil(() => callback == sent, 5000));
+        }
+    }
+}
