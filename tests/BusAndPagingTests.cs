@@ -1,17 +1,28 @@
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
+using Client.ObjectProviders;
 using Common.Enum;
 using Common.FunctionsHelper;
 using Common.Model;
+using Common.Model.Filter;
 using Common.Model.Internal;
 using FunctionHelper;
+using VisualApplicationFramework.Controls.Virtualization;
 using Xunit;
 
 namespace Tests
 {
-    public class BusTests
+    [Collection("server")]
+    public class BusAndPagingTests
     {
+        readonly ServerFixture _server;
+
+        public BusAndPagingTests(ServerFixture server)
+        {
+            _server = server;
+        }
+
         class Listener : ServerFunction
         {
             public readonly ConcurrentQueue<MsgModels> Received = new ConcurrentQueue<MsgModels>();
@@ -90,6 +101,44 @@ namespace Tests
             var sent = new CallbackMsg(info, "subscriber");
             PipeCallback.Instance().Send(sent);
             Assert.True(SpinWait.SpinUntil(() => callback == sent, 5000));
+        }
+
+        [Fact]
+        public void GridPagesThroughTheProvider()
+        {
+            var service = _server.Service;
+            var added = Enumerable.Range(0, 70).Select(_ => service.AddOrUpdateWarehouse(new WarehouseModel())).ToList();
+            var stored = service.GetWarehouses(new WarehouseFilter());
+            var filter = new WarehouseFilter();
+            var grid = new NewVirtualCollection<WarehouseModel>(new WarehousesProvider(service, () => filter), 60);
+            var loads = 0;
+            grid.OnIsLoadStart += (s, e) => loads++;
+
+            grid.RefreshAll();
+            Assert.Equal(stored.Length, grid.Count);
+            Assert.Equal(1, loads);
+            Assert.Equal(stored[65].ID, grid[65].ID);
+            Assert.Equal(2, loads);
+            Assert.Equal(stored[5].ID, grid[5].ID);
+            Assert.Equal(2, loads);
+            Assert.Null(grid[stored.Length + 20]);
+
+            Assert.True(SpinWait.SpinUntil(() => !grid.IsLoading, 3000));
+            var replaced = new WarehouseModel { ID = -1 };
+            grid.Update(3, replaced);
+            Assert.Same(replaced, grid[3]);
+
+            added.Add(service.AddOrUpdateWarehouse(new WarehouseModel()));
+            Assert.Equal(stored.Length, grid.Count);
+            grid.Refresh(stored.Length);
+            Assert.Equal(stored.Length + 1, grid.Count);
+            Assert.Equal(added.Last().ID, grid[stored.Length].ID);
+            Assert.Same(replaced, grid[3]);
+            grid.RefreshAll();
+            Assert.Equal(stored[3].ID, grid[3].ID);
+
+            Assert.True(service.DeleteWarehouse(added.ToArray()));
+            grid.Dispose();
         }
     }
 }
