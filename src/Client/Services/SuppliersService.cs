@@ -1,5 +1,4 @@
 using System;
-using Client.Helper;
 using Common.Helper;
 using Common.Model;
 using Common.Model.Filter;

@@ -31,7 +31,7 @@ namespace Client.Services
         catch (Exception e)
         {
             Logger.Error(e);
-            return new GetScheduledExecutionResponse(e);
+            return new GetScheduledExecutionResponse(e, 0);
         }
     }
 
@@ -70,7 +70,7 @@ namespace Client.Services
         catch (Exception e)
         {
             Logger.Error(e);
-            return new DeleteScheduledExecutionsResponse(e);
+            return new DeleteScheduledExecutionsResponse(e, 0);
         }
     }
 }

@@ -1,0 +1,9 @@
+namespace Common.Enum
+{
+    public enum ServerType
+    {
+        NerpClient,
+        NerpCash,
+        NerpServer
+    }
+}
