@@ -2,8 +2,8 @@ namespace Common.Enum
 {
     public enum ServerType
     {
+        NerpServer,
         NerpClient,
-        NerpCash,
-        NerpServer
+        NerpCash
     }
 }
