@@ -5,8 +5,11 @@ public class ConfirmedDocumentResponse : Service.ServiceHelper.ResponseModel
 {
     public Model.DocumentsModel DocumentsModel { get; set; }
 
-    public ConfirmedDocumentResponse(Service.ServiceHelper.ResponseModel res) : base(res)
+    public ConfirmedDocumentResponse(Service.ServiceHelper.ResponseModel res) : base(res.Result)
     {
+        MsgCode = res.MsgCode;
+        Message = res.Message;
+        Params = res.Params;
     }
 
     public ConfirmedDocumentResponse(Model.DocumentsModel documentsModel) : base(documentsModel != null)

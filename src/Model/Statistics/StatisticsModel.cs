@@ -1,0 +1,9 @@
+using System;
+
+namespace Common.Model.Statistics
+{
+    [Serializable]
+    public class StatisticsModel : Models
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace StandardHelper.Models.Services.Interfaces
+{
+    public interface IAddOrUpdateDocumentsRequest
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace StandardHelper.Models.Statistics
+{
+    [Serializable]
+    public class AdvancedStatisticsModel : Common.Model.Models
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace StandardHelper.Models.View
+{
+    [Serializable]
+    public class InventaryItems : Common.Model.Models
+    {
+    }
+}
