@@ -51,6 +51,24 @@ namespace Client.Services
         }
 
         /// <summary>
+        /// Returns documents
+        /// </summary>
+        /// <param name="filter"></param>
+        /// <returns></returns>
+        public GetDocumentsResponse GetDocuments(DocumentsFilter filter)
+        {
+            try
+            {
+                return _service.EncryptedClient.Post(new GetDocumentsRequest(filter));
+            }
+            catch (Exception ex)
+            {
+                Common.Helper.Logger.Error(ex);
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Returns count of documents
         /// </summary>
         /// <param name="filter"></param>
