@@ -5,7 +5,6 @@ using Common.Model.Filter;
 using Common.Service.ServiceModel.Items;
 using Common.Service.ServiceModel.Items.Response;
 using Common.Service.ServiceModel.Orders;
-using Common.Service.ServiceModel.Orders.Response;
 
 namespace Client.Services
 {
