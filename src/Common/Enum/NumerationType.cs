@@ -2,6 +2,6 @@ namespace Common.Enum
 {
     public enum NumerationType
     {
-        None
+        SELL_PROMO
     }
 }
