@@ -1,0 +1,7 @@
+namespace Common.Enum
+{
+    public enum RestaurantOrderRowStatus
+    {
+        None
+    }
+}

@@ -1,0 +1,28 @@
+using Common.Model;
+using Common.Service.ServiceHelper;
+using System;
+
+namespace Common.Service.ServiceModel.Restaurant.Response
+{
+    [Serializable]
+    public class RestaurantFormatsResponse : ResponseModel
+    {
+        public RestaurantFormatModel[] Formats { get; set; }
+
+        public int Count { get; set; }
+
+        public RestaurantFormatsResponse(RestaurantFormatModel[] formats) : base(formats != null)
+        {
+            Formats = formats;
+        }
+
+        public RestaurantFormatsResponse(int? count) : base(count.HasValue)
+        {
+            Count = count.GetValueOrDefault();
+        }
+
+        public RestaurantFormatsResponse(Exception ex, int code) : base(ex, code)
+        {
+        }
+    }
+}

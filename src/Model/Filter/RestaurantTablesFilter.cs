@@ -1,0 +1,9 @@
+using System;
+
+namespace Common.Model.Filter
+{
+    [Serializable]
+    public class RestaurantTablesFilter : BaseFilter
+    {
+    }
+}
