@@ -11,14 +11,10 @@ namespace Common.Service.ServiceModel.Restaurant.Response
 
         public int Count { get; set; }
 
-        public RestaurantFormatsResponse(RestaurantFormatModel[] formats) : base(formats != null)
+        public RestaurantFormatsResponse(RestaurantFormatModel[] formats, int count) : base(formats != null)
         {
             Formats = formats;
-        }
-
-        public RestaurantFormatsResponse(int? count) : base(count.HasValue)
-        {
-            Count = count.GetValueOrDefault();
+            Count = count;
         }
 
         public RestaurantFormatsResponse(Exception ex, int code) : base(ex, code)
