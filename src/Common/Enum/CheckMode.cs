@@ -1,8 +1,0 @@
-namespace Common.Enum
-{
-    public enum CheckMode
-    {
-        All,
-        OneOfThem
-    }
-}
