@@ -4,7 +4,6 @@ using Client.Services;
 using Common.Model;
 using Common.Model.Filter;
 using Common.Service.ServiceHelper;
-using Common.Service.ServiceModel.GiftCard;
 using ServiceStack;
 using Xunit;
 
@@ -110,16 +109,17 @@ namespace Tests
         [Fact]
         public void GiftCardsCrud()
         {
-            var client = _server.Manager.EncryptedClient;
-            var first = client.Post(new AddOrUpdateGiftCardRequest(new GiftCardsModel(), false)).GiftCardsModel;
-            var second = client.Post(new AddOrUpdateGiftCardRequest(new GiftCardsModel(), false)).GiftCardsModel;
-            Assert.Equal(second.ID, client.Post(new GetGiftCardRequest(second.ID)).GiftCardModel.ID);
-            var filter = new GiftCardsFilter { ItemsPerPage = 1, CurrentPage = 1 };
-            var count = client.Post(new GetGiftCardsCountRequest(filter)).Count;
+            var service = _server.Service;
+            var first = service.AddOrUpdateGiftCard(new GiftCardsModel()).GiftCardsModel;
+            var second = service.AddOrUpdateGiftCard(new GiftCardsModel()).GiftCardsModel;
+            Assert.Equal(second.ID, service.GetGiftCard(second.ID).GiftCardModel.ID);
+            var filter = new GiftCardsFilter();
+            var provider = new GiftCardsProvider(service, () => filter);
+            var count = provider.FetchCount();
             Assert.True(count >= 2);
-            Assert.Single(client.Post(new GetGiftCardsRequest(filter)).GiftCardsModels);
-            Assert.True(client.Post(new DeleteGiftCardsRequest(new[] { first, second })).Result);
-            Assert.Equal(count - 2, client.Post(new GetGiftCardsCountRequest(filter)).Count);
+            Assert.Single(provider.FetchRange(1, 1));
+            Assert.True(service.DeleteGiftCards(new[] { first, second }).Result);
+            Assert.Equal(count - 2, service.GetGiftCardsCount(filter).Count);
         }
 
         [Fact]
