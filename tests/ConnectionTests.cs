@@ -98,6 +98,7 @@ namespace Tests
             var count = provider.FetchCount();
             Assert.True(count >= 2);
             Assert.Equal(2, provider.FetchRange(0, 2).Count);
+            Assert.Equal(count, service.GetVats().Length);
             Assert.Equal(0, new VatsProvider(service, () => null).FetchCount());
             Assert.True(service.DeleteVats(added));
             Assert.Equal(count - 2, service.GetVatsCount(filter));
