@@ -15,10 +15,4 @@ namespace Common.Enum
         PipeFault,
         PipeUnRegister
     }
-
-    public enum CheckMode
-    {
-        All,
-        OneOfThem
-    }
 }
