@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using Common.Interface;
+using Common.Model.Descriptors;
 
 namespace Common.Model
 {
@@ -8,6 +9,7 @@ namespace Common.Model
     public class Models : IModel, INotifyPropertyChanged
     {
         public long ID { get; set; }
+        [SkipExport]
         public bool Selected { get; set; }
 
         [field: NonSerialized]
