@@ -99,7 +99,7 @@ namespace Tests
         {
             var all = new List<KeyString>();
             ExportToExcelHelper.ListDescriptorTrue(all, typeof(Line), 1);
-            Assert.Equal(new[] { "Code", "ID", "Price", "Selected" }, all.Select(k => k.Key).OrderBy(k => k));
+            Assert.Equal(new[] { "Code", "ID", "Price" }, all.Select(k => k.Key).OrderBy(k => k));
             var included = new List<KeyString>();
             ExportToExcelHelper.ListDescriptorTrue(included, typeof(Line), 1, 1);
             Assert.Contains("Note", included.Select(k => k.Key));

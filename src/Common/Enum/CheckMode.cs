@@ -1,0 +1,8 @@
+namespace Common.Enum
+{
+    public enum CheckMode
+    {
+        All,
+        OneOfThem
+    }
+}
