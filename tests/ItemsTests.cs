@@ -1,8 +1,12 @@
 using System.Globalization;
 using System.Threading;
+using Client.ObjectProviders;
 using Common.Enum;
 using Common.Helper;
 using Common.Model;
+using Common.Model.Filter;
+using Common.Service.ServiceModel.Balances;
+using Common.Service.ServiceModel.Request.Items;
 using StandardHelper.Helper;
 using Xunit;
 
@@ -99,6 +103,130 @@ namespace Tests
             Assert.True(again.Result && again.IsPlu);
             Assert.Equal(new int?[] { 2, 42, 500 }, new[] { again.BalanceGroup, again.Plu, again.Weight });
             Assert.False(PluHelper.ParseBarcodeOnBag("81000420125", bag).Result);
+        }
+    }
+
+    [Collection("server")]
+    public class ItemsServerTests
+    {
+        private readonly ServerFixture _server;
+
+        public ItemsServerTests(ServerFixture server)
+        {
+            _server = server;
+        }
+
+        [Fact]
+        public void NumberingSeriesCrudAndCodes()
+        {
+            var service = _server.Service;
+            var first = service.AddOrUpdateItemPrefix(new NumerationsModel { Prefix = "ART", Number = 41 }).NumerationsModel;
+            service.AddOrUpdateItemPrefix(new NumerationsModel { Prefix = "PRM", Number = 7 });
+            var filter = new NumerationsFilter();
+            Assert.Equal(2, service.GetItemPrefix(filter).NumerationsModels.Length);
+            Assert.Equal(2, service.GetItemPrefixCount(filter).Count);
+            var provider = new NumerationsProvider(service, () => filter);
+            Assert.Equal(2, provider.FetchCount());
+            Assert.Equal("PRM7", provider.FetchRange(1, 1).Single().GetNumerationCode());
+            Assert.True(service.TakeItemPrefix(first).Result);
+            // The stand-in answers a taken numeration without a model: the code comes back empty.
+            Assert.Equal("", service.TakeSellPromoCode());
+            Assert.True(service.DeleteItemPrefix(new[] { first }).Result);
+            Assert.Equal(1, service.GetItemPrefixCount(filter).Count);
+        }
+
+        [Fact]
+        public void PriceGroupsCrud()
+        {
+            var service = _server.Service;
+            var first = service.AddOrUpdatePriceGroup(new PriceGroupsModel());
+            var second = service.AddOrUpdatePriceGroup(new PriceGroupsModel());
+            var filter = new PriceGroupsFilter("", null, false, false);
+            Assert.Equal(new[] { first.ID, second.ID }, service.GetPriceGroups(filter).Select(p => p.ID));
+            var provider = new PriceGroupsProvider(service, () => filter);
+            Assert.Equal(2, provider.FetchCount());
+            Assert.Equal(second.ID, provider.FetchRange(1, 1).Single().ID);
+            Assert.True(service.DeletePriceGroups(new[] { first }));
+            Assert.Equal(1, service.GetPriceGroupsCount(filter));
+        }
+
+        [Fact]
+        public void ItemVariantsCrud()
+        {
+            var service = _server.Service;
+            var first = service.AddOrUpdateItemVariant(new ItemVariantModel()).ItemVariantModel;
+            var second = service.AddOrUpdateItemVariant(new ItemVariantModel()).ItemVariantModel;
+            var filter = new ItemVariantFilter();
+            Assert.Equal(2, service.GetItemVariants(filter).ItemVariantModels.Length);
+            Assert.Equal(2, service.GetVariantsCount(filter));
+            Assert.Equal(second.ID, service.GetItemVariant(second.ID).ItemVariantModel.ID);
+            var provider = new ItemVariantProvider(service, () => filter);
+            Assert.Equal(2, provider.FetchCount());
+            Assert.Equal(first.ID, provider.FetchRange(0, 1).Single().ID);
+            Assert.True(service.DeleteItemVariants(new[] { first, second }).Result);
+            Assert.Equal(0, service.GetItemVariantCount(filter));
+        }
+
+        [Fact]
+        public void LotsAndExpiryDates()
+        {
+            var service = _server.Service;
+            var filter = new ItemLotsAndExpirationsFilter();
+            var provider = new ItemsLotsAndExpirationsProvider(service, () => filter);
+            Assert.Empty(service.GetItemLotsAndExpirations(filter).LotsAndExpirationModels);
+            Assert.Equal(0, provider.FetchCount());
+            Assert.Empty(provider.FetchRange(0, 10));
+            Assert.True(service.UpdateLotAndExp(new[] { new ItemLotsAndExpirationModel { ID = 1 }, new ItemLotsAndExpirationModel { ID = 2 } }));
+        }
+
+        [Fact]
+        public void ItemAndMeatControlViews()
+        {
+            var service = _server.Service;
+            Assert.Null(service.GetViewItem(5, "A1", "2001234000000", 1));
+            Assert.Null(service.GetViewItemReference(1, null, "R1", "A1", "2001234000000", "Milk"));
+            var items = new ViewItemsProvider(service, () => new ViewItemFilter());
+            var references = new ViewItemReferencesProvider(service, () => new ViewItemReferenceFilter());
+            var meat = new ViewMeatControlsProvider(service, () => new ViewMeatControlFilter());
+            Assert.Equal(new[] { 0, 0, 0 }, new[] { items.FetchCount(), references.FetchCount(), meat.FetchCount() });
+            Assert.Empty(items.FetchRange(0, 10));
+            Assert.Empty(references.FetchRange(0, 10));
+            Assert.Empty(meat.FetchRange(0, 10));
+        }
+
+        [Fact]
+        public void SalesPromotionsCrudAndItems()
+        {
+            var service = _server.Service;
+            var first = service.AddOrUpdateSellPromo(new SellPromoModel()).SellPromoModel;
+            var second = service.AddOrUpdateSellPromo(new SellPromoModel()).SellPromoModel;
+            var filter = new SellPromoFilter();
+            Assert.Equal(2, service.GetSellPromos(filter).SellPromoModels.Length);
+            var provider = new SellPromoProvider(service, () => filter);
+            Assert.Equal(2, provider.FetchCount());
+            Assert.Equal(second.ID, provider.FetchRange(1, 1).Single().ID);
+            Assert.True(service.DeleteSellPromos(new[] { first }));
+            Assert.Equal(1, service.GetSellPromosCount(filter));
+
+            _server.Manager.EncryptedClient.Post(new AddOrUpdateItemRequest(new ItemModel()));
+            _server.Manager.EncryptedClient.Post(new AddOrUpdateItemRequest(new ItemModel()));
+            Assert.True(service.GetItems().Length >= 2);
+        }
+
+        [Fact]
+        public void ScalesListAndParseTheirBarcodes()
+        {
+            var service = _server.Service;
+            _server.Manager.EncryptedClient.Post(new AddOrUpdateBalanceRequest(new BalanceModel { TypeOperation = TypeOperation.Sale, BalanceGroup = 1, Mask = "2GUUUUUPPPPPC" }));
+            _server.Manager.EncryptedClient.Post(new AddOrUpdateBalanceRequest(new BalanceModel { TypeOperation = TypeOperation.Bag, BalanceGroup = 1, Mask = "9GBBBBBBBBBBC" }));
+            var filter = new BalancesFilter("", null, false, false);
+            var balances = service.GetBalances(filter);
+            Assert.Equal(2, service.GetBalancesCount(filter));
+            var provider = new BalancesProvider(service, () => filter);
+            Assert.Equal(2, provider.FetchCount());
+            Assert.Equal(TypeOperation.Bag, provider.FetchRange(1, 1).Single().TypeOperation);
+            Assert.Equal(42, PluHelper.ParseBarcode("2100042012507", balances).Plu);
+            Assert.Equal(123, PluHelper.ParseBarcode("9100000001237", balances).Bag);
         }
     }
 }
