@@ -94,8 +94,8 @@ namespace NerpServer
         private static Type modelTypeByName(string requestName)
         {
             var entity = requestName.Replace("Request", "").Replace("Delete", "").Replace("Get", "").Replace("Count", "");
-            return Server.Types.FirstOrDefault(t => typeof(Models).IsAssignableFrom(t)
-                && (t.Name == entity + "Model" || t.Name == entity.TrimEnd('s') + "Model" || t.Name == entity + "sModel"));
+            return Server.Types.FirstOrDefault(t => (t.Name == entity + "Model" || t.Name == entity.TrimEnd('s') + "Model" || t.Name == entity + "sModel")
+                && typeof(Models).IsAssignableFrom(t));
         }
 
         /// <summary>Builds the response with its fullest constructor that takes what the store has.</summary>
