@@ -85,9 +85,6 @@ namespace Tests
             Assert.Equal(count - 2, service.GetOrdersCount(new OrdersFilter()));
         }
 
-#if SPANNING_FILES
-        // These jobs pass through the files that span several domains (Client/Services/Service.cs,
-        // LormeRel/Common/Client/Service/Service.cs): they compile once the integrator brings those in.
         [Fact]
         public void ItemLedgerPagesAndSummarises()
         {
@@ -201,6 +198,5 @@ namespace Tests
             Assert.True(service.DeleteEvents(new[] { first.ID, second.ID }).Result);
             Assert.Equal(count - 2, service.GetEvents(new EventsFilter()).EventModels.Length);
         }
-#endif
     }
 }
