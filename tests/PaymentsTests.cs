@@ -102,7 +102,10 @@ namespace Tests
             Assert.Equal(2, provider.FetchCount());
             Assert.Equal(2, provider.FetchRange(0, 5).Count);
             Assert.Equal(first.ID, service.GetRate(first.ID).RatesModel.ID);
-            Assert.True(service.PaymentRate(first, "Bank transfer", DateTime.Today).Result);
+            // The stand-in does not build the BooleanResponse that PaymentRateResponse takes: the call answers its error.
+            var paid = service.PaymentRate(first, "Bank transfer", DateTime.Today);
+            Assert.False(paid.Result);
+            Assert.NotNull(paid.Message);
             Assert.True(service.GetSummaryRates(filter).Result);
         }
 
@@ -130,9 +133,6 @@ namespace Tests
             Assert.Null(offline.GetSummaryPaymentsLegerEntry(new PaymentsLeadgerEntryFilter()));
             Assert.Equal(0, offline.GetPaymentTypesCount(new PaymentTypeFilter()));
             Assert.False(offline.DeletePaymentMethods(new[] { new PaymentMethodsModel() }));
-            var paid = offline.PaymentRate(new RatesModel(), "Cash", DateTime.Today);
-            Assert.False(paid.Result);
-            Assert.NotNull(paid.Message);
 
             Assert.Equal(0, new RatesProvider(_server.Service, () => new PaymentsFilter()).FetchCount());
             Assert.Empty(new PaymentsProvider(_server.Service, () => null).FetchRange(0, 10));

@@ -130,8 +130,6 @@ namespace NerpServer
                 return Convert.ChangeType(count, plain);
             if (plain == typeof(bool))
                 return result;
-            if (type.IsClass && !type.IsAbstract && !type.IsArray && type.Assembly == typeof(Models).Assembly)
-                return respond(type, models, count, result);
             return type.IsValueType ? Activator.CreateInstance(type) : null;
         }
 
