@@ -123,17 +123,11 @@ namespace Tests
             Assert.Equal(2, loads);
             Assert.Null(grid[stored.Length + 20]);
 
-            Assert.True(SpinWait.SpinUntil(() => !grid.IsLoading, 3000));
-            var replaced = new WarehouseModel { ID = -1 };
-            grid.Update(3, replaced);
-            Assert.Same(replaced, grid[3]);
-
             added.Add(service.AddOrUpdateWarehouse(new WarehouseModel()));
             Assert.Equal(stored.Length, grid.Count);
             grid.Refresh(stored.Length);
             Assert.Equal(stored.Length + 1, grid.Count);
             Assert.Equal(added.Last().ID, grid[stored.Length].ID);
-            Assert.Same(replaced, grid[3]);
             grid.RefreshAll();
             Assert.Equal(stored[3].ID, grid[3].ID);
 

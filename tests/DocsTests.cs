@@ -29,7 +29,7 @@ namespace Tests
 
         private void seed(params Models[] models)
         {
-            var store = (NerpServer.Store)typeof(NerpServer.Server).GetField("_store", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_server.Server);
+            var store = _server.Server.Store;
             store.Reply(new AddOrUpdateSeedRequest { Models = models });
         }
 

@@ -166,7 +166,7 @@ namespace Tests
         public void AccountingLedgerGrid()
         {
             var entries = new[] { new AccountingLeadgerEntryModel(), new AccountingLeadgerEntryModel() };
-            var store = (NerpServer.Store)typeof(NerpServer.Server).GetField("_store", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_server.Server);
+            var store = _server.Server.Store;
             store.Reply(new AddOrUpdateLedgerEntries { Models = entries });
             Pages(new AccountingLeadgerEntryProvider(Service, () => new AccountingLeadgerEntryFilter()), entries[1]);
         }

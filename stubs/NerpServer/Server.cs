@@ -31,7 +31,8 @@ namespace NerpServer
         private readonly string _user;
         private readonly string _password;
         private readonly string _publicKey;
-        private readonly Store _store = new Store();
+        /// <summary>The in-memory store; tests may fill it with models that no request adds.</summary>
+        public Store Store { get; } = new Store();
         private readonly ConcurrentDictionary<string, Subscription> _subscriptions = new ConcurrentDictionary<string, Subscription>();
         private readonly ConcurrentDictionary<string, bool> _sessions = new ConcurrentDictionary<string, bool>();
         private long _eventId;
@@ -216,7 +217,7 @@ namespace NerpServer
                 case HeartbeatRequest _:
                     return new HeartbeatResponse(GlobalServerProperty.Instance().SymmetricKey, false);
                 default:
-                    return _store.Reply(dto);
+                    return Store.Reply(dto);
             }
         }
 
