@@ -1,4 +1,3 @@
-using System.Reflection;
 using Client.ObjectProviders;
 using Client.Services;
 using Common.Model;
@@ -27,8 +26,7 @@ namespace Tests
 
         private void seed(params Models[] models)
         {
-            var store = (NerpServer.Store)typeof(NerpServer.Server).GetField("_store", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_server.Server);
-            store.Reply(new AddOrUpdateSeedRequest { Models = models });
+            _server.Server.Store.Reply(new AddOrUpdateSeedRequest { Models = models });
         }
 
         [Fact]
