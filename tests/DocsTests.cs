@@ -122,11 +122,9 @@ namespace Tests
         }
 
         [Fact]
-        public void CanDeleteDocumentAnswersItsErrorWhenTheServerFails()
+        public void CanDeleteDocumentAnswers()
         {
-            var answer = _server.Service.CanDeleteDocument(1);
-            Assert.False(answer.Result);
-            Assert.NotNull(answer.Message);
+            Assert.True(_server.Service.CanDeleteDocument(1).Result);
         }
 
         [Fact]

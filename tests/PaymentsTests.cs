@@ -100,10 +100,7 @@ namespace Tests
             Assert.Equal(2, provider.FetchCount());
             Assert.Equal(2, provider.FetchRange(0, 5).Count);
             Assert.Equal(first.ID, service.GetRate(first.ID).RatesModel.ID);
-            // The stand-in does not build the BooleanResponse that PaymentRateResponse takes: the call answers its error.
-            var paid = service.PaymentRate(first, "Bank transfer", DateTime.Today);
-            Assert.False(paid.Result);
-            Assert.NotNull(paid.Message);
+            Assert.True(service.PaymentRate(first, "Bank transfer", DateTime.Today).Result);
             Assert.True(service.GetSummaryRates(filter).Result);
         }
 

@@ -3,7 +3,7 @@
 // - Get*Count*: counts the stored models of the filter's type.  Get* whose response takes models: the stored
 //   models, paged by the filter's CurrentPage and ItemsPerPage, or the one whose ID the request names.
 // - Delete*: removes the models, or the IDs, the request names.
-// - Any other request: its response with Result true.
+// - Any other request: its response with Result true (a result object it takes is built with true as well).
 // Other filter fields are not applied: that is the real server's work.
 using System.Collections;
 using System.Collections.Concurrent;
@@ -130,6 +130,9 @@ namespace NerpServer
                 return Convert.ChangeType(count, plain);
             if (plain == typeof(bool))
                 return result;
+            var withResult = type.GetConstructors().FirstOrDefault(c => c.GetParameters().FirstOrDefault()?.ParameterType == typeof(bool));
+            if (withResult != null)
+                return withResult.Invoke(withResult.GetParameters().Select((p, i) => i == 0 ? result : p.HasDefaultValue ? p.DefaultValue : null).ToArray());
             return type.IsValueType ? Activator.CreateInstance(type) : null;
         }
 
