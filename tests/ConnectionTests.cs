@@ -73,6 +73,25 @@ namespace Tests
         }
 
         [Fact]
+        public void LosingTheServerIsReported()
+        {
+            var listener = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var server = new NerpServer.Server(port, ServerFixture.User, ServerFixture.Password);
+            server.Start();
+            var manager = new ClientManagerService(ServerFixture.User, ServerFixture.Password, "127.0.0.1", 43, port);
+            Assert.True(manager.Connect().Result);
+            var disconnected = new TaskCompletionSource<bool>();
+            manager.OnDisconnect += (s, e) => disconnected.TrySetResult(true);
+            manager.InitCallback();
+            server.Dispose();
+            Assert.True(disconnected.Task.Wait(10000));
+            manager.CloseConnection();
+        }
+
+        [Fact]
         public void WarehousesCrudAndPaging()
         {
             var service = _server.Service;

@@ -16,8 +16,8 @@ namespace Client.Services
       }
       catch (Exception ex)
       {
-          Logger.Error(ex);
-          return null;
+        Logger.Error(ex);
+        return null;
       }
     }
 
@@ -29,8 +29,8 @@ namespace Client.Services
       }
       catch (Exception ex)
       {
-          Logger.Error(ex);
-          return 0;
+        Logger.Error(ex);
+        return 0;
       }
     }
   }

@@ -22,6 +22,15 @@ namespace Common.Service.ServiceHelper
             Result = result;
         }
 
+        public ResponseModel(ResponseModel res)
+        {
+            Result = res.Result;
+            MsgCode = res.MsgCode;
+            Message = res.Message;
+            Params = res.Params;
+            Ex = res.Ex;
+        }
+
         public ResponseModel(Exception ex, int msgCode, params string[] param)
         {
             Result = false;

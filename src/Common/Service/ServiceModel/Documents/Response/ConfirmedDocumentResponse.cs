@@ -5,11 +5,8 @@ public class ConfirmedDocumentResponse : Service.ServiceHelper.ResponseModel
 {
     public Model.DocumentsModel DocumentsModel { get; set; }
 
-    public ConfirmedDocumentResponse(Service.ServiceHelper.ResponseModel res) : base(res.Result)
+    public ConfirmedDocumentResponse(Service.ServiceHelper.ResponseModel res) : base(res)
     {
-        MsgCode = res.MsgCode;
-        Message = res.Message;
-        Params = res.Params;
     }
 
     public ConfirmedDocumentResponse(Model.DocumentsModel documentsModel) : base(documentsModel != null)
