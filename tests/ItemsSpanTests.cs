@@ -69,6 +69,7 @@ namespace Tests
             Assert.Equal(before + 2, provider.FetchCount());
             Assert.Single(provider.FetchRange(1, 1));
             Assert.True(service.GetItemInfo(9001).Result);
+            Assert.Equal(0, service.CheckItem(new ItemModel { ID = 9001 }).MsgCode);
             Assert.True(service.BulkUpdateItems(new long[] { 9001, 9002 }, new ItemBulkUpdateModel(), "admin").Result);
             Assert.Null(service.GetBrands());
             Assert.Equal(0, service.GetItemCost(9001, 1));

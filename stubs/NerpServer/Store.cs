@@ -3,7 +3,8 @@
 // - Get*Count*: counts the stored models of the filter's type.  Get* whose response takes models: the stored
 //   models, paged by the filter's CurrentPage and ItemsPerPage, or the one whose ID the request names.
 // - Delete*: removes the models, or the IDs, the request names.
-// - Any other request: its response with Result true (a result object it takes is built with true as well).
+// - Any other request: its response with Result true (a result object it takes is built with true, other
+//   objects it takes are built empty).
 // Other filter fields are not applied: that is the real server's work.
 using System.Collections;
 using System.Collections.Concurrent;
@@ -133,7 +134,7 @@ namespace NerpServer
             var withResult = type.GetConstructors().FirstOrDefault(c => c.GetParameters().FirstOrDefault()?.ParameterType == typeof(bool));
             if (withResult != null)
                 return withResult.Invoke(withResult.GetParameters().Select((p, i) => i == 0 ? result : p.HasDefaultValue ? p.DefaultValue : null).ToArray());
-            return type.IsValueType ? Activator.CreateInstance(type) : null;
+            return type.IsValueType || type.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(type) : null;
         }
 
         private static object setResult(object response, bool result)
