@@ -14,8 +14,6 @@ namespace Common.Helper
         private readonly int _intervalElapsedMs;
         private volatile bool _continue;
 
-        public string Name { get; private set; }
-
         /// <summary>Milliseconds to wait after each item.</summary>
         public int WaitNext { get; private set; }
 
@@ -24,7 +22,6 @@ namespace Common.Helper
 
         public QueueManager(string name, bool enabled = true, int intervalElapsedSec = 1)
         {
-            Name = name;
             _intervalElapsedMs = Math.Max(intervalElapsedSec, 1) * 1000;
             _continue = enabled;
             if (enabled)
