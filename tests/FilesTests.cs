@@ -18,6 +18,7 @@ using Common.StringFormat;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using OnvifCameraStandIn;
+using StandardHelper.Enum;
 using Xunit;
 
 namespace Tests
@@ -245,7 +246,7 @@ namespace Tests
             var received = new ConcurrentQueue<string>();
             var server = Task.Run(() =>
             {
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < 3; i++)
                     ServeSmtp(listener.AcceptTcpClient(), certificate, received);
             });
             ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => true;
@@ -255,6 +256,9 @@ namespace Tests
                 MailHelper.ServerPortSMTP = ((IPEndPoint)listener.LocalEndpoint).Port;
                 MailHelper.Mail = "shop@example.test";
                 MailHelper.Password = "secret";
+                Logger.SetLogLevel(LoggerLevel.Normal, sendMail: true);
+                Logger.Error("Till 3 lost its printer");
+                Logger.SetLogLevel(LoggerLevel.Normal);
                 MailHelper.SendEmail("Report", "See the attachment", "report.csv", new byte[] { 65, 66 }, "text/csv", to: "boss@example.test");
                 MailHelper.SendEmailLog("Log", "Something happened");
                 MailHelper.Init();
@@ -275,6 +279,7 @@ namespace Tests
             var log = mails.Single(m => m.Contains("Subject: Log"));
             Assert.Contains("To: shop@example.test", log);
             Assert.Contains("Something happened", log);
+            Assert.Contains(mails, m => m.Contains("Subject: Error") && m.Contains(">Message: Till 3 lost its printer"));
         }
 
         [Fact]
@@ -341,17 +346,32 @@ namespace Tests
             }
         }
 
+        public class TillSettings
+        {
+            public int TillNumber { get; set; }
+        }
+
         [Fact]
         public void FileConfigWatchRaisesWhenTheConfigFileChanges()
         {
             var path = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
+            var original = File.ReadAllText(path);
+            var settings = new TillSettings();
             using (var changed = new ManualResetEventSlim())
-            using (var watch = new FileConfigWatch(null, true))
+            using (var watch = new FileConfigWatch(settings, true))
             {
                 Assert.Equal(Path.GetFileName(path), watch.Filename);
                 watch.OnFileConfigChanged += (s, e) => changed.Set();
-                File.WriteAllText(path, File.ReadAllText(path));
-                Assert.True(changed.Wait(TimeSpan.FromSeconds(10)));
+                try
+                {
+                    File.WriteAllText(path, original.Replace("<configuration>", "<configuration><appSettings><add key=\"TillNumber\" value=\"7\" /></appSettings>"));
+                    Assert.True(changed.Wait(TimeSpan.FromSeconds(10)));
+                    Assert.Equal(7, settings.TillNumber);
+                }
+                finally
+                {
+                    File.WriteAllText(path, original);
+                }
             }
         }
 

@@ -26,6 +26,7 @@ namespace Tests
             Assert.Equal("8001234567890", DeviceHelper.GetBarcode(ferd, DeviceImportType.Ferd));
             Assert.Equal(12, DeviceHelper.GetQuantity(ferd, DeviceImportType.Ferd));
             Assert.Equal("8001234567890", DeviceHelper.GetBarcode("8001234567890,3", DeviceImportType.Ferd));
+            Assert.Equal(9, DeviceHelper.GetQuantity("8054321098765,9", DeviceImportType.Ferd));
 
             Assert.Equal("567890", DeviceHelper.GetBarcode("8001234567890 7", DeviceImportType.Qiwo));
             Assert.Equal(7, DeviceHelper.GetQuantity("8001234567890 7", DeviceImportType.Qiwo));

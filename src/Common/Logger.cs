@@ -188,7 +188,7 @@ namespace Common.Helper
             var logMessage = ex == null ? messageBuilder(message, trace, level) : messageBuilder(ex, trace, level);
             if (type == LoggerType.Error)
             {
-                manageErrorHashTable(ex, logMessage);
+                manageErrorHashTable(ex, message, logMessage);
             }
             logOnFile(logMessage, idEvent, type, level);
         }
@@ -198,7 +198,7 @@ namespace Common.Helper
             var logMessage = ex == null ? messageBuilder(message, trace, level) : messageBuilder(ex, trace, level);
             if (type == LoggerType.Error)
             {
-                manageErrorHashTable(ex, logMessage);
+                manageErrorHashTable(ex, message, logMessage);
             }
             // Se il messaggio è troppo lungo lo salvo su file e metto in eventlog il messaggio abbreviato (limite eventlog 32K)
             if (logMessage.Length > 409600)
@@ -342,13 +342,13 @@ namespace Common.Helper
             return sb.ToString();
         }
 
-        private static void manageErrorHashTable(Exception ex, string logMessage)
+        private static void manageErrorHashTable(Exception ex, string message, string logMessage)
         {
             try
             {
                 if (_sendMail)
                 {
-                    var ht = ex.StackTrace.GetHashCode();
+                    var ht = (ex == null ? message : ex.StackTrace).GetHashCode();
                     if (_errorHashTable.TryGetValue(ht, out var d))
                     {
                         if (DateTime.Now - d < new TimeSpan(1, 0, 0, 0))

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Configuration;
 using System.IO;
 using System.Windows;
@@ -36,6 +37,19 @@ namespace Common.Helper
 
         public void ReadCommonValues()
         {
+            try
+            {
+                var settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+                foreach (var property in _globalProperty.GetType().GetProperties())
+                {
+                    if (property.CanWrite && settings[property.Name] != null)
+                        property.SetValue(_globalProperty, TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(settings[property.Name].Value));
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
         }
 
         private void onChanged(object source, FileSystemEventArgs e)

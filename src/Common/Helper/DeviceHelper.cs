@@ -99,7 +99,7 @@ namespace Common.Helper
                         else
                         {
                             var q2 = row.Split(',');
-                            quantity = q2?[0].ToIntOrNull() ?? 1;
+                            quantity = q2?[1].ToIntOrNull() ?? 1;
                         }
                         break;
                     case Common.Enum.DeviceImportType.Qiwo:
