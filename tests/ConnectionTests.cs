@@ -4,7 +4,9 @@ using Common.Model;
 using Common.Model.Filter;
 using Common.Model.Internal;
 using Common.Service.ServiceHelper;
+using Common.Service.ServiceModel.Login.Request;
 using CR_ClientManagerService;
+using ServiceStack;
 using Xunit;
 
 namespace Tests
@@ -73,7 +75,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LosingTheServerIsReported()
+        public void LosingTheServerIsReportedAndItsRestartIsJoined()
         {
             var listener = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -88,7 +90,21 @@ namespace Tests
             manager.InitCallback();
             server.Dispose();
             Assert.True(disconnected.Task.Wait(10000));
+
+            server = new NerpServer.Server(port, ServerFixture.User, ServerFixture.Password) { HeartbeatIntervalMs = 1000 };
+            server.Start();
+            for (int i = 0; i < 100 && server.Send("UpdateToken", new TokenModel()) == 0; i++)
+                Thread.Sleep(200);
+            var subscription = manager.ClientEvents.SubscriptionId;
+            Thread.Sleep(3500);
+            Assert.Equal(subscription, manager.ClientEvents.SubscriptionId);
+            Assert.Equal(1, server.Send("UpdateToken", new TokenModel()));
+            // The reconnect path of CallbackManager.cs: public key, login, heartbeat.
+            Assert.NotEmpty(manager.ClientEvents.ServiceClient.Get(new GetPublicKey()));
+            Assert.True(manager.Login().Result);
+            Assert.NotNull(manager.EncryptedClient.Post(new HeartbeatRequest(ServerFixture.User, subscription, true)).SymmetricKey);
             manager.CloseConnection();
+            server.Dispose();
         }
 
         [Fact]

@@ -144,7 +144,7 @@ namespace Tests
             Assert.Equal(header.ID, ticket.TicketHeader.ID);
             Assert.True(service.LoadDocLine(1, 2, "D1", null).Result);
             Assert.True(service.LoadDocToImport().Result);
-            Assert.Null(service.GetTicketsFromCashDatetime(DateTime.Today, 1, null));
+            Assert.Empty(service.GetTicketsFromCashDatetime(DateTime.Today, 1, null));
         }
 
         [Fact]

@@ -25,7 +25,7 @@ namespace Tests
         public void NewCodesAndPrices()
         {
             var service = _server.Service;
-            Assert.True(service.TakeNewItemCode(new NumerationsModel { Prefix = "ART" }).Result);
+            Assert.False(service.TakeNewItemCode(new NumerationsModel { ID = -1, Prefix = "ART" }).Result);
             Assert.True(service.GetDefaultNumerationDefault(NumerationType.SELL_PROMO).Result);
             Assert.Null(service.GetOrderCode());
             Assert.Null(service.GetItemListCode());
@@ -71,7 +71,7 @@ namespace Tests
             Assert.True(service.GetItemInfo(9001).Result);
             Assert.Equal(0, service.CheckItem(new ItemModel { ID = 9001 }).MsgCode);
             Assert.True(service.BulkUpdateItems(new long[] { 9001, 9002 }, new ItemBulkUpdateModel(), "admin").Result);
-            Assert.Null(service.GetBrands());
+            Assert.Empty(service.GetBrands());
             Assert.Equal(0, service.GetItemCost(9001, 1));
             Assert.True(service.GetItemsStock(new GetItemsStockRequest(DateTime.Today, 1, true, null)).Result);
             Assert.True(service.GetItemVariantStocks(9001, true, null).Result);
@@ -84,10 +84,12 @@ namespace Tests
         {
             var service = _server.Service;
             Assert.True(service.AddSuppReference(new SupplierReferenceModel()).Result);
+            _server.Server.Store.Reply(new AddOrUpdateSeedRequest { Models = new Models[] { new ItemReferenceModel(), new ItemReferenceModel() } });
             var filter = new ItemsReferenceFilter();
             var provider = new ItemsReferencesProvider(service, () => filter);
-            Assert.Empty(service.GetItemsReferences(filter).ItemRefModel);
-            Assert.Equal(0, provider.FetchCount());
+            Assert.Equal(2, service.GetItemsReferences(filter).ItemRefModel.Length);
+            Assert.Equal(2, provider.FetchCount());
+            Assert.Single(provider.FetchRange(1, 1));
             Assert.Null(service.GetItemReference(1, "R1").ItemRefModel);
             Assert.Null(service.GetItemRef(1, "R1"));
             Assert.Null(service.GetItemRef(7));
@@ -117,16 +119,18 @@ namespace Tests
         {
             var service = _server.Service;
             var filter = new ImportModelFilter();
-            Assert.Empty(service.GetImportedBuffers(filter));
-            Assert.Equal(0, service.GetImportedBuffersCount(filter));
-            Assert.Empty(service.GetImportedBuffersDistinct(filter));
-            Assert.Equal(0, new ImportMobileProvider(service, () => filter).FetchCount());
             var rows = new[] { "8001234567890|2", "8001234567891|3" };
             Assert.True(service.UpdateImportedBuffers(rows.Select(r => new ImportModel { ID = DeviceHelper.GetQuantity(r, DeviceImportType.Nerp) }).ToArray()));
-            // Nothing is stored in the buffer, so the stand-in removes nothing.
-            Assert.False(service.DeleteImportedBuffers(new long[] { 2, 3 }));
+            // The handheld's rows reach the buffer through the real server: put them in the stand-in's store.
+            var buffered = new[] { new ImportModel(), new ImportModel() };
+            _server.Server.Store.Reply(new AddOrUpdateSeedRequest { Models = new Models[] { buffered[0], buffered[1], new ImportDocumentModel() } });
+            Assert.Equal(2, service.GetImportedBuffers(filter).Length);
+            Assert.Equal(2, service.GetImportedBuffersCount(filter));
+            Assert.Single(service.GetImportedBuffersDistinct(filter));
+            Assert.Equal(1, new ImportMobileProvider(service, () => filter).FetchCount());
+            Assert.True(service.DeleteImportedBuffers(buffered.Select(b => b.ID).ToArray()));
+            Assert.Equal(0, service.GetImportedBuffersCount(filter));
             Assert.False(service.DeleteImportedBuffersFromFilter(filter));
-            Assert.Equal(0, service.GetImportedBuffersDistinctCount(filter));
 
             Assert.True(service.GetItemForExportDevice(DeviceImportType.SepSyrebex).Result);
 

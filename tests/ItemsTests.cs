@@ -129,11 +129,11 @@ namespace Tests
             var provider = new NumerationsProvider(service, () => filter);
             Assert.Equal(2, provider.FetchCount());
             Assert.Equal("PRM7", provider.FetchRange(1, 1).Single().GetNumerationCode());
-            Assert.True(service.TakeItemPrefix(first).Result);
-            // The stand-in answers a taken numeration without a model: the code comes back empty.
-            Assert.Equal("", service.TakeSellPromoCode());
+            Assert.Equal("ART42", service.TakeItemPrefix(first).NumerationsModel.GetNumerationCode());
             Assert.True(service.DeleteItemPrefix(new[] { first }).Result);
             Assert.Equal(1, service.GetItemPrefixCount(filter).Count);
+            Assert.Equal("PRM8", service.TakeSellPromoCode());
+            Assert.Equal("PRM9", service.TakeSellPromoCode());
         }
 
         [Fact]

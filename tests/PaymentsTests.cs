@@ -37,6 +37,7 @@ namespace Tests
             var second = service.AddOrUpdatePayment(new PaymentsModel()).PaymentsModel;
             Assert.NotEqual(first.ID, second.ID);
             Assert.Equal(second.ID, service.GetPayment(second.ID).PaymentsModel.ID);
+            Assert.False(service.GetPayment(99999).Result);
             var filter = new PaymentsFilter();
             var provider = new PaymentsProvider(service, () => filter);
             var count = provider.FetchCount();

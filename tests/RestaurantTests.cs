@@ -79,11 +79,13 @@ namespace Tests
             Assert.Equal(2, provider.FetchCount());
             Assert.Equal(large.ID, provider.FetchRange(1, 1).Single().ID);
             Assert.True(service.DeleteRestaurantFormats(new[] { small, large }));
+            Assert.False(service.DeleteRestaurantFormats(new[] { small, large }));
             Assert.Equal(0, service.GetRestaurantFormatsCount(formats));
             Assert.Empty(service.GetRestaurantFormats(formats));
 
             Assert.NotNull(service.SetRestaurantSoldOutItem(42, 3, false, "chef"));
-            Assert.Empty(service.GetRestaurantSoldOutItems());
+            _server.Server.Store.Reply(new AddOrUpdateSeedRequest { Models = new Models[] { new RestaurantSoldOutItemModel() } });
+            Assert.Single(service.GetRestaurantSoldOutItems());
         }
 
         [Fact]

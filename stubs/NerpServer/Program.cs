@@ -22,13 +22,20 @@ namespace NerpServer
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
             {
                 var parts = line.Trim().Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
-                if (parts.Length >= 3 && parts[0] == "send")
+                try
                 {
-                    Console.WriteLine($"sent to {server.Send(parts[1], parts[2], parts.Length > 3 ? parts[3] : "{}")} subscriber(s)");
+                    if (parts.Length >= 3 && parts[0] == "send")
+                    {
+                        Console.WriteLine($"sent to {server.Send(parts[1], parts[2], parts.Length > 3 ? parts[3] : "{}")} subscriber(s)");
+                    }
+                    else if (parts.Length > 0)
+                    {
+                        Console.WriteLine("usage: send <Channel> <ModelType> [json] | quit");
+                    }
                 }
-                else if (parts.Length > 0)
+                catch (Exception ex)
                 {
-                    Console.WriteLine("usage: send <Channel> <ModelType> [json] | quit");
+                    Console.WriteLine(ex.Message);
                 }
             }
             server.Dispose();

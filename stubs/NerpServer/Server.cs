@@ -2,7 +2,9 @@
 // It speaks the wire format of the ServiceStack client replacement (stubs/ServiceStack), deserializes each
 // request into the project's own DTO type and answers with the project's own response type:
 // - Authenticate: the Base64-decoded user and password must match its own, else 401.
-//   GetPublicKey: an RSA public key made at start. LoginRequest, LogoutRequest, HeartbeatRequest: their responses.
+//   GetPublicKey (no session needed): an RSA public key made at start. LoginRequest: checks user and password
+//   itself and records the request's session cookie as a session. LogoutRequest, HeartbeatRequest: their responses.
+//   The event endpoints (heartbeat, subscribers, unregister) go by the subscription id alone.
 // - Every other request, by its name, on an in-memory store per model type (Store.cs).
 // - Server events: a stream per subscription (event-stream), heartbeats, channel (un)subscription, and
 //   Send(channel, model) (also POST /nerp/send?channel=C&type=T with the model's JSON) pushing a CallbackMessage.
@@ -143,7 +145,7 @@ namespace NerpServer
                     answer(response, 200, Send(request.QueryString["channel"], request.QueryString["type"], body).ToString());
                     return;
                 }
-                if (!authenticated(request))
+                if (path.StartsWith("json/reply/") && path != "json/reply/GetPublicKey" && path != "json/reply/LoginRequest" && !authenticated(request))
                 {
                     answer(response, 401, new AuthenticateResponse { ResponseStatus = new ResponseStatus("Unauthorized", "Not authenticated") }.ToJson());
                     return;
@@ -154,7 +156,7 @@ namespace NerpServer
                 }
                 else if (path.StartsWith("json/reply/"))
                 {
-                    answer(response, 200, reply(path.Substring("json/reply/".Length), request.HttpMethod == "GET" ? request.QueryString["json"] ?? "{}" : body).ToJson());
+                    answer(response, 200, reply(path.Substring("json/reply/".Length), request.HttpMethod == "GET" ? request.QueryString["json"] ?? "{}" : body, request.Cookies["ss-id"]).ToJson());
                 }
                 else if (path == "event-heartbeat")
                 {
@@ -201,7 +203,7 @@ namespace NerpServer
             return cookie != null && _sessions.ContainsKey(cookie.Value);
         }
 
-        private object reply(string requestName, string json)
+        private object reply(string requestName, string json, Cookie session)
         {
             var type = Types.FirstOrDefault(t => t.Name == requestName && typeof(IReturn).IsAssignableFrom(t))
                 ?? throw new ArgumentException("Unknown request " + requestName);
@@ -209,9 +211,11 @@ namespace NerpServer
             switch (dto)
             {
                 case LoginRequest login:
-                    return login.Username.Base64Decode() == _user && login.Password.Base64Decode() == _password
-                        ? new LoginResponse(new TokenModel())
-                        : new LoginResponse(new UnauthorizedAccessException("Invalid UserName or Password"), 401);
+                    if (login.Username.Base64Decode() != _user || login.Password.Base64Decode() != _password)
+                        return new LoginResponse(new UnauthorizedAccessException("Invalid UserName or Password"), 401);
+                    if (session != null)
+                        _sessions[session.Value] = true;
+                    return new LoginResponse(new TokenModel());
                 case LogoutRequest _:
                     return new LogoutResponse(true);
                 case HeartbeatRequest _:

@@ -1,10 +1,14 @@
 // Stand-in for the NERP server: the in-memory store per model type, answering requests by their name.
 // - AddOrUpdate*: stores the model(s) of the request (a new ID when it has none) and answers them.
 // - Get*Count*: counts the stored models of the filter's type.  Get* whose response takes models: the stored
-//   models, paged by the filter's CurrentPage and ItemsPerPage, or the one whose ID the request names.
-// - Delete*: removes the models, or the IDs, the request names.
+//   models, paged by the filter's CurrentPage and ItemsPerPage, or the one whose ID the request names (Result
+//   false when the request's own ID property names none that is stored).
+// - Delete*: removes the models, or the IDs, the request names (Result false when none is removed).
+//   A count or delete whose name gives no model type takes the one of its list request (GetX…).
+// - TakeNumerationRequest: advances the stored numbering series that it names (by ID, else by NumerationType)
+//   and answers it; Result false when no such series is stored.
 // - Any other request: its response with Result true (a result object it takes is built with true, other
-//   objects it takes are built empty).
+//   objects and arrays it takes are built empty).
 // Other filter fields are not applied: that is the real server's work.
 using System.Collections;
 using System.Collections.Concurrent;
@@ -12,6 +16,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Common.Model;
 using Common.Model.Filter;
+using Common.Service.ServiceModel.Numerations.Request;
 using Common.Service.ServiceHelper;
 using ServiceStack;
 
@@ -27,13 +32,12 @@ namespace NerpServer
         public object Reply(object request)
         {
             var name = request.GetType().Name;
-            var responseType = request.GetType().GetInterfaces()
-                .First(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IReturn<>)).GetGenericArguments()[0];
+            var responseType = responseTypeOf(request.GetType());
             var values = request.GetType().GetProperties().Select(p => p.GetValue(request)).Where(v => v != null).ToArray();
             var models = values.SelectMany(v => v is Models m ? new[] { m } : v is IEnumerable e && !(v is string) ? e.OfType<Models>() : new Models[0]).ToArray();
             var ids = values.SelectMany(v => v is long id ? new[] { id } : v is IEnumerable<long> e ? e : new long[0]).ToArray();
             var filter = values.OfType<BaseFilter>().FirstOrDefault();
-            var modelType = modelTypeOf(responseType) ?? models.FirstOrDefault()?.GetType() ?? modelTypeByName(name);
+            var modelType = modelTypeOf(responseType) ?? models.FirstOrDefault()?.GetType() ?? modelTypeByName(name) ?? modelTypeOfList(name);
 
             lock (this)
             {
@@ -49,6 +53,14 @@ namespace NerpServer
                     }
                     return respond(responseType, models, models.Length);
                 }
+                if (request is TakeNumerationRequest take)
+                {
+                    var series = of(typeof(NumerationsModel)).Cast<NumerationsModel>().FirstOrDefault(n => take.NumerationsModel.ID != 0
+                        ? n.ID == take.NumerationsModel.ID : n.NumerationType == take.NumerationsModel.NumerationType);
+                    if (series != null)
+                        series.Number++;
+                    return respond(responseType, series == null ? new Models[0] : new Models[] { series }, 0, series != null);
+                }
                 if (name.StartsWith("Delete"))
                 {
                     var type = models.FirstOrDefault()?.GetType() ?? modelType;
@@ -63,7 +75,7 @@ namespace NerpServer
                 if (name.StartsWith("Get") && ids.Length > 0 && (filter == null || !takesArray(responseType)))
                 {
                     var found = stored.Where(m => ids.Contains(m.ID)).ToArray();
-                    return respond(responseType, found, found.Length);
+                    return respond(responseType, found, found.Length, found.Length > 0 || request.GetType().GetProperty("ID") == null);
                 }
                 if (name.StartsWith("Get"))
                 {
@@ -87,6 +99,16 @@ namespace NerpServer
                     return type;
             }
             return null;
+        }
+
+        private static Type responseTypeOf(Type requestType) => requestType.GetInterfaces()
+            .First(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IReturn<>)).GetGenericArguments()[0];
+
+        /// <summary>The model type of the list request of the same entity: GetXCount… / DeleteX… → GetX…'s response.</summary>
+        private static Type modelTypeOfList(string requestName)
+        {
+            var list = Server.Types.FirstOrDefault(t => t.Name == requestName.Replace("Count", "").Replace("Delete", "Get") && typeof(IReturn).IsAssignableFrom(t));
+            return list == null ? null : modelTypeOf(responseTypeOf(list));
         }
 
         private static bool takesArray(Type responseType) =>
@@ -134,12 +156,14 @@ namespace NerpServer
             var withResult = type.GetConstructors().FirstOrDefault(c => c.GetParameters().FirstOrDefault()?.ParameterType == typeof(bool));
             if (withResult != null)
                 return withResult.Invoke(withResult.GetParameters().Select((p, i) => i == 0 ? result : p.HasDefaultValue ? p.DefaultValue : null).ToArray());
+            if (type.IsArray)
+                return Array.CreateInstance(type.GetElementType(), 0);
             return type.IsValueType || type.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(type) : null;
         }
 
         private static object setResult(object response, bool result)
         {
-            if (response is ResponseModel model && !model.Result)
+            if (response is ResponseModel model)
                 model.Result = result;
             return response;
         }
