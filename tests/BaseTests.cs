@@ -40,7 +40,23 @@ namespace Tests
             Assert.Contains(marker + "-verbose", text);
             Assert.DoesNotContain(marker + "-debug", text);
             Assert.Contains("BaseTests.cs", LogHelper.Trace("x"));
+
+            // Where its event source cannot be registered, a new process's logger still writes, to its file.
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:/proc/nerp-eventlog");
+            var domain = AppDomain.CreateDomain("no-event-source", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(logWithoutEventSource);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + store);
+            }
+            Assert.Contains("no-event-source-entry", File.ReadAllText(Path.Combine(FolderHelper.Current.Path, "Log.txt")));
         }
+
+        private static void logWithoutEventSource() => Logger.Error("no-event-source-entry");
 
         [Fact]
         public void Md5IsUpperHex()
@@ -92,6 +108,11 @@ namespace Tests
             Assert.Null(concurrent.Value);
             Assert.Equal(1, changed);
 
+            var quick = new LimitedBuffer<int>();
+            for (int i = 0; i < 100; i++)
+                quick.Add(i);
+            Assert.Equal(100, quick.Count());
+
             var limited = new LimitedBuffer<string>(TimeSpan.Zero, 2);
             foreach (var s in new[] { "x", "y", "z" })
             {
@@ -119,6 +140,8 @@ namespace Tests
             Assert.True(GlobalStaticMethods.IsLocalDbAddress(".:1433"));
             Assert.True(GlobalStaticMethods.IsLocalDbAddress(null));
             Assert.False(GlobalStaticMethods.IsLocalDbAddress("db.example.org"));
+            // The database password comes from the program's settings only.
+            Assert.Null(GlobalStaticMethods.PswDb);
         }
     }
 }

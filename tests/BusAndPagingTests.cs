@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Threading;
 using Client.ObjectProviders;
@@ -112,9 +113,12 @@ namespace Tests
             var filter = new WarehouseFilter();
             var grid = new NewVirtualCollection<WarehouseModel>(new WarehousesProvider(service, () => filter), 60);
             var loads = 0;
+            var resets = 0;
             grid.OnIsLoadStart += (s, e) => loads++;
+            grid.CollectionChanged += (s, e) => resets += e.Action == NotifyCollectionChangedAction.Reset ? 1 : 0;
 
             grid.RefreshAll();
+            Assert.Equal(1, resets);
             Assert.Equal(stored.Length, grid.Count);
             Assert.Equal(1, loads);
             Assert.Equal(stored[65].ID, grid[65].ID);
@@ -122,10 +126,15 @@ namespace Tests
             Assert.Equal(stored[5].ID, grid[5].ID);
             Assert.Equal(2, loads);
             Assert.Null(grid[stored.Length + 20]);
+            var loaded = grid[65];
+            Assert.True(SpinWait.SpinUntil(() => grid.Contains(loaded), 5000));
+            Assert.Equal(65, grid.IndexOf(loaded));
+            Assert.Equal(-1, grid.IndexOf(new WarehouseModel()));
 
             added.Add(service.AddOrUpdateWarehouse(new WarehouseModel()));
             Assert.Equal(stored.Length, grid.Count);
             grid.Refresh(stored.Length);
+            Assert.Equal(2, resets);
             Assert.Equal(stored.Length + 1, grid.Count);
             Assert.Equal(added.Last().ID, grid[stored.Length].ID);
             grid.RefreshAll();

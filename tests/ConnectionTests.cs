@@ -121,6 +121,7 @@ namespace Tests
             Assert.Single(provider.FetchRange(1, 1));
             Assert.True(service.DeleteWarehouse(new[] { first, second }));
             Assert.Equal(count - 2, service.GetWarehousesCount(filter));
+            Assert.False(new Common.Service.ServiceModel.Warehouse.Response.GetWarehousesCountResponse(null).Result);
         }
 
         [Fact]

@@ -33,6 +33,15 @@ namespace Tests
             public string Note { get; set; }
         }
 
+        public class Doc : Models
+        {
+            public string Code { get; set; }
+            public Line Main { get; set; }
+            public Line[] A { get; set; }
+            public Line[] B { get; set; }
+            public double Total { get; set; }
+        }
+
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "files-tests-" + Guid.NewGuid().ToString("N"));
 
         public FilesTests() => Directory.CreateDirectory(_dir);
@@ -77,6 +86,15 @@ namespace Tests
 
             ExportToExcelHelper.ExportToExcel(new[] { new KeyString("Code", "Doc") }, columns, "Doc", new Line { Code = "D1" }, new[] { new Line { Code = "A", Price = 3 } }, file);
             Assert.Equal("Doc;D1;Code|Price;A|3", Cells(NpoiHelper.ReadWorkbook(file).GetSheet("Doc")));
+
+            // Two arrays share their rows; a missing nested object or an empty array keeps its columns.
+            var docs = new[]
+            {
+                new Doc { Code = "D1", Main = new Line { Code = "m" }, A = new[] { new Line { Code = "a1" }, new Line { Code = "a2" } }, B = new[] { new Line { Code = "b1" }, new Line { Code = "b2" } }, Total = 5 },
+                new Doc { Code = "D2", A = new Line[0], Total = 7 },
+            };
+            Assert.True(ExportToExcelHelper.ExportToExcel(new List<KeyString> { new KeyString("Code", "Code"), new KeyString("Total", "Total") }, "Docs", docs, file));
+            Assert.Equal("Code|Code|Code|Code|Total;D1|m|a1|b1|5;a2|b2;D2||||7", Cells(NpoiHelper.ReadWorkbook(file).GetSheet("Docs")));
         }
 
         [Fact]
@@ -84,12 +102,13 @@ namespace Tests
         {
             var file = Path.Combine(_dir, "multi.xlsx");
             AnswerSaveDialog(file);
-            ExportToExcelHelper.ExportToExcelMultiTable(new[] { "A", "A", "B" },
-                new[] { new[] { new KeyString("Code", "Code") }, new[] { new KeyString("Code", "Code") }, new[] { new KeyString("Price", "Price") } },
-                new[] { new Models[] { new Line { Code = "x" } }, new Models[] { new Line { Code = "y" } }, new Models[] { new Line { Price = 3 } } }, "multi");
+            ExportToExcelHelper.ExportToExcelMultiTable(new[] { "A", "A", "B", "C" },
+                new[] { new[] { new KeyString("Code", "Code") }, new[] { new KeyString("Code", "Code") }, new[] { new KeyString("Price", "Price") }, new[] { new KeyString("Code", "Code") } },
+                new[] { new Models[] { new Line { Code = "x" } }, new Models[] { new Line { Code = "y" } }, new Models[] { new Line { Price = 3 } }, new Models[0] }, "multi");
             var workbook = NpoiHelper.ReadWorkbook(file);
             Assert.Equal("Code;x;Code;y", Cells(workbook.GetSheet("A")));
             Assert.Equal("Price;3", Cells(workbook.GetSheet("B")));
+            Assert.Equal("", Cells(workbook.GetSheet("C")));
 
             AnswerSaveDialog(null);
             Assert.False(ExportToExcelHelper.ExportToExcel(new List<KeyString>(), "Lines", new Line[0]));
@@ -246,7 +265,7 @@ namespace Tests
             var received = new ConcurrentQueue<string>();
             var server = Task.Run(() =>
             {
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < 4; i++)
                     ServeSmtp(listener.AcceptTcpClient(), certificate, received);
             });
             ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => true;
@@ -256,10 +275,13 @@ namespace Tests
                 MailHelper.ServerPortSMTP = ((IPEndPoint)listener.LocalEndpoint).Port;
                 MailHelper.Mail = "shop@example.test";
                 MailHelper.Password = "secret";
+                MailHelper.MailLog = "log@example.test";
+                MailHelper.PasswordLog = "logsecret";
                 Logger.SetLogLevel(LoggerLevel.Normal, sendMail: true);
                 Logger.Error("Till 3 lost its printer");
                 Logger.SetLogLevel(LoggerLevel.Normal);
                 MailHelper.SendEmail("Report", "See the attachment", "report.csv", new byte[] { 65, 66 }, "text/csv", to: "boss@example.test");
+                MailHelper.SendEmail("Note", "See the note", "note.txt", attachContent: "perché");
                 MailHelper.SendEmailLog("Log", "Something happened");
                 MailHelper.Init();
                 Assert.True(server.Wait(TimeSpan.FromSeconds(30)));
@@ -271,12 +293,14 @@ namespace Tests
                 listener.Stop();
             }
             var mails = received.ToArray();
-            Assert.All(mails, m => Assert.StartsWith("user=shop@example.test password=secret", m));
+            var log = mails.Single(m => m.Contains("Subject: Log"));
+            Assert.StartsWith("user=log@example.test password=logsecret", log);
+            Assert.All(mails.Where(m => m != log), m => Assert.StartsWith("user=shop@example.test password=secret", m));
             var report = mails.Single(m => m.Contains("Subject: Report"));
             Assert.Contains("To: boss@example.test", report);
             Assert.Contains("filename=report.csv", report);
             Assert.Contains("QUI=", report);
-            var log = mails.Single(m => m.Contains("Subject: Log"));
+            Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("perché")), mails.Single(m => m.Contains("Subject: Note")));
             Assert.Contains("To: shop@example.test", log);
             Assert.Contains("Something happened", log);
             Assert.Contains(mails, m => m.Contains("Subject: Error") && m.Contains(">Message: Till 3 lost its printer"));

@@ -139,6 +139,9 @@ namespace Tests
             Assert.True(service.ImportSuppRef(new SupplierReferenceModel()));
             Assert.True(service.ImportItemPrice(new PriceImportModel()));
             Assert.True(service.ImportItemPlu(new PluImportModel()));
+            var routes = new[] { typeof(ImportItemPriceRequest), typeof(ImportBarcodesRequest) }.Select(t => (ServiceStack.RouteAttribute)Attribute.GetCustomAttribute(t, typeof(ServiceStack.RouteAttribute))).ToArray();
+            Assert.NotEqual(routes[0].Path, routes[1].Path);
+            Assert.All(routes, r => Assert.Contains("POST", r.Verbs));
 
             var scale = new BalanceModel { ID = 3, TypeOperation = TypeOperation.Sale, BalanceGroup = 1, Mask = "2GUUUUUPPPPPC" };
             Assert.True(service.GetNextBalancePlu(scale.ID).Result);

@@ -95,8 +95,9 @@ namespace Tests
             Assert.Equal(1250, onBag.Price);
 
             var otherGroup = PluHelper.ParseBarcode("2200042012507", new[] { price });
-            Assert.True(otherGroup.Result);
-            Assert.False(otherGroup.IsPlu || otherGroup.IsBag);
+            Assert.False(otherGroup.Result || otherGroup.IsPlu || otherGroup.IsBag);
+            Assert.Null(otherGroup.Balance);
+            Assert.Null(otherGroup.BalanceGroup);
             Assert.False(PluHelper.ParseBarcode("8001234567890", new[] { price, bag }).IsPlu);
             Assert.False(PluHelper.ParseBarcode("2100042012507", new BalanceModel[0]).Result);
 
@@ -104,6 +105,9 @@ namespace Tests
             Assert.True(again.Result && again.IsPlu);
             Assert.Equal(new int?[] { 2, 42, 500 }, new[] { again.BalanceGroup, again.Plu, again.Weight });
             Assert.False(PluHelper.ParseBarcodeOnBag("81000420125", bag).Result);
+            var bagOnly = PluHelper.ParseBarcodeOnBag("8200042005007", Scale(TypeOperation.Bag, null, "8GUUUUUKKKKKC"));
+            Assert.True(bagOnly.IsPlu);
+            Assert.Equal(500, bagOnly.Weight);
         }
     }
 
@@ -166,6 +170,7 @@ namespace Tests
             Assert.Equal(first.ID, provider.FetchRange(0, 1).Single().ID);
             Assert.True(service.DeleteItemVariants(new[] { first, second }).Result);
             Assert.Equal(0, service.GetItemVariantCount(filter));
+            Assert.False(new Common.Service.ServiceModel.GetItemVariantCountResponse(null).Result);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using Common.Model;
 using Common.Model.Filter;
 using Common.Service.ServiceHelper;
 using ServiceStack;
+using VisualApplicationFramework.Controls.Virtualization;
 using Xunit;
 
 namespace Tests
@@ -135,6 +136,23 @@ namespace Tests
             var failing = new PaymentsProvider(offline, () => new PaymentsFilter());
             Assert.Equal(0, failing.FetchCount());
             Assert.Empty(failing.FetchRange(0, 10));
+
+            // A failed page is an empty page, never null, in every grid that pages a response's list.
+            failsEmpty(new PaymentsLeadgerEntryProvider(offline, () => new PaymentsLeadgerEntryFilter()));
+            failsEmpty(new PointFidelityLeadgerEntryProvider(offline, () => new PointFidelityLeadgerEntryFilter()));
+            failsEmpty(new ItemValueLeadgerEntryProvider(offline, () => new ItemValueLeadgerEntryFilter()));
+            failsEmpty(new ItemLeadgerEntryProvider(offline, () => new ItemLeadgerEntryFilter()));
+            failsEmpty(new ItemsLotsAndExpirationsProvider(offline, () => new ItemLotsAndExpirationsFilter()));
+            failsEmpty(new ItemListProvider(offline, () => new ItemListFilter()));
+            failsEmpty(new ItemVariantProvider(offline, () => new ItemVariantFilter()));
+            failsEmpty(new ImportMobileProvider(offline, () => new ImportModelFilter()));
+            failsEmpty(new AccountingLeadgerEntryProvider(offline, () => new AccountingLeadgerEntryFilter()));
+        }
+
+        private static void failsEmpty<T>(IItemsProvider<T> provider)
+        {
+            Assert.Equal(0, provider.FetchCount());
+            Assert.Empty(provider.FetchRange(0, 10));
         }
     }
 }

@@ -22,9 +22,16 @@ namespace Common.Helper
         {
             _fileName = Path.Combine(FolderHelper.Current.Path, "Log.txt");
             _appName = AppDomain.CurrentDomain.FriendlyName;
-            if (!EventLog.SourceExists(_appName))
+            try
             {
-                EventLog.CreateEventSource(_appName, "Application");
+                if (!EventLog.SourceExists(_appName))
+                {
+                    EventLog.CreateEventSource(_appName, "Application");
+                }
+            }
+            catch
+            {
+                // Without the rights to register the source, writing the entry fails and the log goes to the file.
             }
             _errorHashTable = new ConcurrentDictionary<int, DateTime>();
         }

@@ -31,7 +31,7 @@ namespace Common.Helper
             _smtp.EnableSsl = true;
 
             _smtpLog = new SmtpClient(ServerSMTP, ServerPortSMTP);
-            _smtpLog.Credentials = new NetworkCredential(Mail, Password);
+            _smtpLog.Credentials = new NetworkCredential(MailLog ?? Mail, PasswordLog ?? Password);
             _smtpLog.EnableSsl = true;
 
             run();
@@ -143,7 +143,7 @@ namespace Common.Helper
                 {
                     message.CC.Add(new MailAddress(cc));
                 }
-                var attach = new Attachment(new MemoryStream(Encoding.ASCII.GetBytes(attachContent)), new ContentType(contentType));
+                var attach = new Attachment(new MemoryStream(Encoding.UTF8.GetBytes(attachContent)), new ContentType(contentType));
                 attach.ContentDisposition.FileName = fileName;
                 message.Attachments.Add(attach);
                 _queue.Enqueue(message);

@@ -66,7 +66,7 @@ namespace Client.ObjectProviders
             {
                 Logger.DebugError(ex);
 
-                return null;
+                return new List<ItemListModel>();
             }
         }
     }

@@ -57,7 +57,7 @@ namespace Client.ObjectProviders
             catch (Exception ex)
             {
                 Logger.DebugError(ex);
-                return null;
+                return new List<AccountingLeadgerEntryModel>();
             }
         }
     }

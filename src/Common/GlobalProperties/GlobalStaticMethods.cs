@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Input;
 
 namespace Common.GlobalProperties
@@ -44,8 +45,8 @@ namespace Common.GlobalProperties
         {
             Mouse.OverrideCursor = Cursors.Arrow;
         }
-        public static String UserDb = "sa";
-        public static String PswDb = "<DB_PASSWORD>";
+        public static String UserDb = ConfigurationManager.AppSettings[nameof(UserDb)] ?? "sa";
+        public static String PswDb = ConfigurationManager.AppSettings[nameof(PswDb)];
 
         public static String ServerDbName = GlobalStaticMethods.DefaultServerDbName;
         public static String CashDbName = "NerpCash";

@@ -14,9 +14,10 @@ namespace Common.Helper
             }
             set
             {
-                T i_oldValue = _value;
+                T i_oldValue;
                 lock (_syncRoot)
                 {
+                    i_oldValue = _value;
                     _value = value;
                 }
                 if (OnValueChanged != null)
@@ -40,9 +41,10 @@ namespace Common.Helper
 
         public T GetValueAndEmpty()
         {
-            T _ret = Value;
+            T _ret;
             lock (_syncRoot)
             {
+                _ret = _value;
                 _value = default(T);
             }
             return _ret;

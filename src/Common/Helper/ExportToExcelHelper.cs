@@ -196,6 +196,10 @@ namespace Common.Helper
                         if (attribute == null)
                         {
                             Models[] values = (Models[])property.GetValue(model);
+                            // Without elements the columns stay in place, left blank.
+                            bool noValues = values == null || values.Length == 0;
+                            if (noValues)
+                                values = new[] { (Models)Activator.CreateInstance(property.PropertyType.GetElementType()) };
                             int countCell2 = countCell;
                             for (int i = 0; i < values.Length; i++)
                             {
@@ -205,10 +209,12 @@ namespace Common.Helper
                                 }
                                 else
                                 {
-                                    writeRow(values[i], sheet, sheet.CreateRow(row.RowNum + i), listPropertySelected, countCell2, rowCount, level - 1, out countCell);
-                                    rowCount++;
+                                    writeRow(values[i], sheet, sheet.GetRow(row.RowNum + i) ?? sheet.CreateRow(row.RowNum + i), listPropertySelected, countCell2, rowCount, level - 1, out countCell);
+                                    rowCount = Math.Max(rowCount, startRow + i);
                                 }
                             }
+                            for (int c = countCell2; noValues && c < countCell; c++)
+                                row.GetCell(c).SetBlank();
                         }
                     }
                 }
@@ -219,7 +225,12 @@ namespace Common.Helper
                         var attribute = property.GetCustomAttributes(true).Where(v => v.GetType() == typeof(SkipExportAttribute)).FirstOrDefault();
                         if (attribute == null)
                         {
-                            writeRow(property.GetValue(model), sheet, row, listPropertySelected, countCell, rowCount, level - 1, out countCell);
+                            // Without the object its columns stay in place, left blank.
+                            var value = property.GetValue(model);
+                            int firstCell = countCell;
+                            writeRow(value ?? Activator.CreateInstance(property.PropertyType), sheet, row, listPropertySelected, countCell, rowCount, level - 1, out countCell);
+                            for (int c = firstCell; value == null && c < countCell; c++)
+                                row.GetCell(c).SetBlank();
                         }
                     }
                 }
@@ -418,7 +429,8 @@ namespace Common.Helper
                         ICellStyle boldStyle = workbook.CreateCellStyle();
                         boldStyle.SetFont(boldFont);
 
-                        writeHeader(arrayRow.FirstOrDefault().GetType(), boldStyle, headerRow, listPropertySelected, level, 0);
+                        if (arrayRow.Any())
+                            writeHeader(arrayRow.FirstOrDefault().GetType(), boldStyle, headerRow, listPropertySelected, level, 0);
 
                         rowIndex++;
                         IRow row;

@@ -62,7 +62,7 @@ namespace Client.ObjectProviders
             catch (Exception exception)
             {
                 Logger.DebugError(exception);
-                return null;
+                return new List<Model.Imports.ImportDocumentModel>();
             }
         }
     }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
+using System.Threading;
 using Common.Helper;
 using System.Threading.Tasks;
 using Common.Model;
@@ -108,6 +109,10 @@ namespace VisualApplicationFramework.Controls.Virtualization
         ///// </summary>
         private Dictionary<int, IList<T>> _pages = new Dictionary<int, IList<T>>();
         private Dictionary<int, T> _dictionary = new Dictionary<int, T>();
+        ///// <summary>
+        ///// Guards _dictionary and _loadedIds, filled by the pages in the background
+        ///// </summary>
+        private readonly object _dictionaryLock = new object();
 
         private bool _isLoading;
         private int _loadingCount = 0;
@@ -262,7 +267,7 @@ namespace VisualApplicationFramework.Controls.Virtualization
                 // Do we have it
                 if (!this._pages.ContainsKey(pageIndex))
                 {
-                    _loadingCount += 1;
+                    Interlocked.Increment(ref _loadingCount);
                     IsLoading = true;
                     Task.Run(() =>
                     {
@@ -336,20 +341,22 @@ namespace VisualApplicationFramework.Controls.Virtualization
                     currIndex = (pageIndex * _pageSize);
                     Task.Run(() =>
                     {
-                        foreach (var item in page)
+                        lock (_dictionaryLock)
                         {
-                            if (_dictionary.ContainsKey(currIndex))
-                                _dictionary[currIndex] = item;
-                            else
+                            foreach (var item in page)
                             {
-                                _dictionary.Add(currIndex, item);
-                                _loadedIds.Add(item.ID);
+                                if (_dictionary.ContainsKey(currIndex))
+                                    _dictionary[currIndex] = item;
+                                else
+                                {
+                                    _dictionary.Add(currIndex, item);
+                                    _loadedIds.Add(item.ID);
+                                }
+                                currIndex++;
                             }
-                            currIndex++;
+                            _totalVirtual = _dictionary.Count;
                         }
-                        _totalVirtual = _dictionary.Count;
-                        _loadingCount -= 1;
-                        if (_loadingCount <= 0) IsLoading = false;
+                        if (Interlocked.Decrement(ref _loadingCount) <= 0) IsLoading = false;
                     });
                     // Store the page
                     _pages[pageIndex] = page;
@@ -550,6 +557,7 @@ namespace VisualApplicationFramework.Controls.Virtualization
                 this.Count = -1;
                 loadCount();
                 requestPage(page);
+                FireCollectionReset();
             }
             catch (Exception ex)
             {
@@ -565,6 +573,7 @@ namespace VisualApplicationFramework.Controls.Virtualization
                 this.Count = -1;
                 loadCount();
                 requestPage(0);
+                FireCollectionReset();
             }
             catch (Exception ex)
             {
@@ -620,10 +629,13 @@ namespace VisualApplicationFramework.Controls.Virtualization
 
         public void Update(int index, T obj)
         {
-            if (_dictionary.ContainsKey(index))
+            lock (_dictionaryLock)
             {
-                this[index] = obj;
-                _dictionary[index] = obj;
+                if (_dictionary.ContainsKey(index))
+                {
+                    this[index] = obj;
+                    _dictionary[index] = obj;
+                }
             }
         }
 
@@ -631,10 +643,13 @@ namespace VisualApplicationFramework.Controls.Virtualization
         {
             try
             {
-                return _dictionary?
-                    .Where(v => v.Value.Equals(item))
-                    .Select(s => s.Key)
-                    .FirstOrDefault() ?? 0;
+                lock (_dictionaryLock)
+                {
+                    return _dictionary?
+                        .Where(v => v.Value.Equals(item))
+                        .Select(s => (int?)s.Key)
+                        .FirstOrDefault() ?? -1;
+                }
             }
             catch (Exception ex)
             {
@@ -647,9 +662,12 @@ namespace VisualApplicationFramework.Controls.Virtualization
         {
             try
             {
-                _dictionary.Clear();
-                _pages.Clear();
-                _loadedIds.Clear();
+                lock (_dictionaryLock)
+                {
+                    _dictionary.Clear();
+                    _pages.Clear();
+                    _loadedIds.Clear();
+                }
             }
             catch (Exception ex)
             {
@@ -661,14 +679,17 @@ namespace VisualApplicationFramework.Controls.Virtualization
         {
             try
             {
-                _pages.Remove(page);
-                for (int i = 0; i < _pageSize; i++)
+                lock (_dictionaryLock)
                 {
-                    var k = i + (page * this.PageSize);
-                    if (_dictionary.ContainsKey(k))
+                    _pages.Remove(page);
+                    for (int i = 0; i < _pageSize; i++)
                     {
-                        _loadedIds.Remove(_dictionary[i + page * this.PageSize].ID);
-                        _dictionary.Remove(i + page * this.PageSize);
+                        var k = i + (page * this.PageSize);
+                        if (_dictionary.ContainsKey(k))
+                        {
+                            _loadedIds.Remove(_dictionary[i + page * this.PageSize].ID);
+                            _dictionary.Remove(i + page * this.PageSize);
+                        }
                     }
                 }
             }
@@ -695,7 +716,10 @@ namespace VisualApplicationFramework.Controls.Virtualization
 
         public bool Contains(T item)
         {
-            return _dictionary?.ContainsValue(item) ?? false;
+            lock (_dictionaryLock)
+            {
+                return _dictionary?.ContainsValue(item) ?? false;
+            }
         }
 
         public void CopyTo(T[] array, int arrayIndex)

@@ -102,6 +102,10 @@ namespace StandardHelper.Helper
                     }
                 }
             }
+            // No balance matched the code: no balance and no partly parsed value is returned.
+            if (!isPlu && !isBag)
+                return new ParseCodePluModel();
+
             return new ParseCodePluModel()
             {
                 Result = balance != null,
@@ -135,7 +139,7 @@ namespace StandardHelper.Helper
                                         .Replace("C", "[0-9]") + "$";
                 Regex r = new Regex(strPattern);
                 Match m = r.Match(code);
-                if (m.Success && balance.Mask.Contains("G"))
+                if (m.Success && balance.MaskOnBag.Contains("G"))
                 {
                     if (tryGetSubCode(code, balance.MaskOnBag, 'G', out balanceGroup) &&
                     tryGetSubCode(code, balance.MaskOnBag, 'U', out plu))

@@ -15,7 +15,7 @@ namespace Common.Helper
     {
         private static string AdjHost(this String host)
         {
-            if (!host.ToLower().StartsWith("ftp"))
+            if (!host.ToLower().StartsWith("ftp://"))
                 host = "ftp://" + host;
 
             if (!host.EndsWith("/"))
@@ -101,6 +101,10 @@ namespace Common.Helper
             {
                 string[] tokens =
                        line.Split(new[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries);
+
+                // Only the Unix-style lines of a file or folder have the nine fields; skip the others.
+                if (tokens.Length < 9)
+                    continue;
 
                 string name = tokens[8];
                 string permissions = tokens[0];

@@ -56,8 +56,8 @@ namespace Common.Helper
 
         public static System.Drawing.Bitmap ToBitmap(byte[] imageArray)
         {
-            using (var ms = new MemoryStream(imageArray))
-                return new System.Drawing.Bitmap(ms);
+            // The bitmap reads its stream for as long as it lives: the stream is left open for it.
+            return new System.Drawing.Bitmap(new MemoryStream(imageArray));
         }
 
         public static byte[] ToByteArray(this System.Drawing.Bitmap img)

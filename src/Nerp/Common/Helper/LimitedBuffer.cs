@@ -54,7 +54,9 @@ namespace Common.Helper
         public LimitedBuffer<T> AddOrUpdate(T element, Func<T, Object> cancellationOrderLogic = null)
         {
             var dt = DateTime.Now;
-            this._buffer.AddOrUpdate(dt, element, (key, value) => element);
+            // Elements added within the same clock tick take the next free tick, so none is overwritten.
+            while (!this._buffer.TryAdd(dt, element))
+                dt = dt.AddTicks(1);
 
             this.check(cancellationOrderLogic);
             return this;

@@ -37,7 +37,7 @@ namespace Common.Service.ServiceModel
     {
         public int Count { get; set; }
 
-        public GetItemVariantCountResponse(int? count) : base(count != null) => Count = count.Value;
+        public GetItemVariantCountResponse(int? count) : base(count != null) => Count = count ?? 0;
 
         public GetItemVariantCountResponse(Exception ex, int code) : base(ex, code) { }
     }

@@ -3,7 +3,7 @@ using ServiceStack;
 
 namespace Common.Service.ServiceModel.Items
 {
-    [ServiceStack.Route("/saleModel", "POST", Verbs = "PUT", Summary = "ImportBarcodes", Notes = "ImportBarcodes")]
+    [ServiceStack.Route("/saleModel/ImportBarcodes", "POST,PUT", Summary = "ImportBarcodes", Notes = "ImportBarcodes")]
     public class ImportBarcodesRequest : ServiceStack.IReturn<Response.ImportBarcodesResponse>
     {
         public ImportBarcodesRequest(byte[] content)

@@ -3,7 +3,7 @@ using ServiceStack;
 
 namespace Common.Service.ServiceModel.Items
 {
-    [ServiceStack.Route("/saleModel", "POST", Verbs = "PUT", Summary = "ImportItemPrice", Notes = "ImportItemPrice")]
+    [ServiceStack.Route("/saleModel/ImportItemPrice", "POST,PUT", Summary = "ImportItemPrice", Notes = "ImportItemPrice")]
     public class ImportItemPriceRequest : ServiceStack.IReturn<Response.ImportItemPriceResponse>
     {
         public ImportItemPriceRequest(byte[] content, long priceId, long supId)

@@ -9,7 +9,7 @@ namespace Common.Service.ServiceModel.Warehouse.Response
     {
         public int Count { get; set; }
 
-        public GetWarehousesCountResponse(int? count) : base(count != null) => Count = count.Value;
+        public GetWarehousesCountResponse(int? count) : base(count != null) => Count = count ?? 0;
 
         public GetWarehousesCountResponse(Exception ex, int code) : base(ex, code) { }
     }
