@@ -108,6 +108,16 @@ namespace Tests
             Assert.Null(concurrent.Value);
             Assert.Equal(1, changed);
 
+            // Each value set leaves the buffer once: taken, or replaced by the next one.
+            var shared = new ConcurrentBuffer<object>();
+            int replaced = 0, taken = 0;
+            shared.OnValueChanged += (s, e) => replaced += e.OldValue != null ? 1 : 0;
+            var producer = System.Threading.Tasks.Task.Run(() => { for (int i = 0; i < 100000; i++) shared.Value = i; });
+            while (!producer.IsCompleted)
+                taken += shared.GetValueAndEmpty() != null ? 1 : 0;
+            taken += shared.GetValueAndEmpty() != null ? 1 : 0;
+            Assert.Equal(100000, taken + replaced);
+
             var quick = new LimitedBuffer<int>();
             for (int i = 0; i < 100; i++)
                 quick.Add(i);

@@ -143,5 +143,26 @@ namespace Tests
             Assert.True(service.DeleteWarehouse(added.ToArray()));
             grid.Dispose();
         }
+
+        class ManyRows : IItemsProvider<WarehouseModel>
+        {
+            public int FetchCount() => 4000;
+            public IList<WarehouseModel> FetchRange(int startIndex, int count) =>
+                Enumerable.Range(startIndex, Math.Min(count, 4000 - startIndex)).Select(i => new WarehouseModel { ID = i }).ToList();
+        }
+
+        [Fact]
+        public void GridPagesFilledTogetherKeepEveryItem()
+        {
+            for (int run = 0; run < 5; run++)
+            {
+                var grid = new NewVirtualCollection<WarehouseModel>(new ManyRows(), 50);
+                grid.RefreshAll();
+                for (int i = 0; i < grid.Count; i += 50)
+                    Assert.NotNull(grid[i]);
+                Assert.True(SpinWait.SpinUntil(() => !grid.IsLoading, 5000));
+                Assert.All(Enumerable.Range(0, grid.Count), i => Assert.True(grid.Contains(grid[i])));
+            }
+        }
     }
 }
