@@ -314,8 +314,9 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(root, "sub"));
             File.WriteAllText(Path.Combine(root, "sub", "a.txt"), "nested");
             var port = FreePort();
-            // The FTP server is Debian's python3-pyftpdlib.
-            using (var ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m pyftpdlib -i 127.0.0.1 -p {port} -u user -P pw -d {root}") { UseShellExecute = false, RedirectStandardError = true }))
+            // The FTP server is Debian's python3-pyftpdlib; its listings start with a total line, as ls -l and many servers write.
+            var server = "import pyftpdlib.filesystems as f, pyftpdlib.__main__ as m; g = f.AbstractedFS.format_list; f.AbstractedFS.format_list = lambda s, *a, **k: iter([b'total 2\\r\\n'] + list(g(s, *a, **k))); m.main()";
+            using (var ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-c \"{server}\" -i 127.0.0.1 -p {port} -u user -P pw -d {root}") { UseShellExecute = false, RedirectStandardError = true }))
             {
                 ftp.ErrorDataReceived += (s, e) => { };
                 ftp.BeginErrorReadLine();
