@@ -313,6 +313,7 @@ namespace Tests
             File.WriteAllText(Path.Combine(root, "price.txt"), "A1;1.50");
             Directory.CreateDirectory(Path.Combine(root, "sub"));
             File.WriteAllText(Path.Combine(root, "sub", "a.txt"), "nested");
+            Process.Start(new ProcessStartInfo("ln", "-s price.txt today.txt") { WorkingDirectory = root, UseShellExecute = false }).WaitForExit();
             var port = FreePort();
             // The FTP server is Debian's python3-pyftpdlib; its listings start with a total line, as ls -l and many servers write.
             var server = "import pyftpdlib.filesystems as f, pyftpdlib.__main__ as m; g = f.AbstractedFS.format_list; f.AbstractedFS.format_list = lambda s, *a, **k: iter([b'total 2\\r\\n'] + list(g(s, *a, **k))); m.main()";
@@ -336,6 +337,7 @@ namespace Tests
                     FtpHelper.DownloadFtpDirectory("ftp://127.0.0.1:" + port + "/", new NetworkCredential("user", "pw"), mirror);
                     Assert.Equal("A1;1.50", File.ReadAllText(Path.Combine(mirror, "price.txt")));
                     Assert.Equal("nested", File.ReadAllText(Path.Combine(mirror, "sub", "a.txt")));
+                    Assert.Equal("A1;1.50", File.ReadAllText(Path.Combine(mirror, "today.txt")));
                 }
                 finally
                 {

@@ -109,6 +109,10 @@ namespace Common.Helper
                 string name = tokens[8];
                 string permissions = tokens[0];
 
+                // A link's line reads "name -> target"; the server sends the linked file under the link's name.
+                if (permissions[0] == 'l')
+                    name = name.Split(new[] { " -> " }, StringSplitOptions.None)[0];
+
                 string localFilePath = System.IO.Path.Combine(localPath, name);
 
                 if (!IsInsideFolder(localPath, localFilePath))
