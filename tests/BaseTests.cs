@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq.Expressions;
 using System.Net.NetworkInformation;
+using System.Threading.Tasks;
 using Common.GlobalProperties;
 using Common.Helper;
 using StandardHelper.Enum;
@@ -8,6 +9,11 @@ using Xunit;
 
 namespace Tests
 {
+    // Its logger test points the process's event log at a folder that cannot be written: no other test logs meanwhile.
+    [CollectionDefinition("logger", DisableParallelization = true)]
+    public class LoggerCollection { }
+
+    [Collection("logger")]
     public class BaseTests
     {
         [Fact]
@@ -41,7 +47,7 @@ namespace Tests
             Assert.DoesNotContain(marker + "-debug", text);
             Assert.Contains("BaseTests.cs", LogHelper.Trace("x"));
 
-            // Where its event source cannot be registered, a new process's logger still writes, to its file.
+            // Where its event source cannot be registered, a new process's logger still writes, to its file, from several threads at once.
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:/proc/nerp-eventlog");
             var domain = AppDomain.CreateDomain("no-event-source", null, AppDomain.CurrentDomain.SetupInformation);
             try
@@ -56,7 +62,7 @@ namespace Tests
             Assert.Contains("no-event-source-entry", File.ReadAllText(Path.Combine(FolderHelper.Current.Path, "Log.txt")));
         }
 
-        private static void logWithoutEventSource() => Logger.Error("no-event-source-entry");
+        private static void logWithoutEventSource() => Parallel.For(0, 20, i => Logger.Error("no-event-source-entry"));
 
         [Fact]
         public void Md5IsUpperHex()

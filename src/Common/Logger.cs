@@ -232,6 +232,8 @@ namespace Common.Helper
             }
         }
 
+        // Threads that log at the same time take turns on the file.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private static void logOnFile(string logMessage, int idEvent, LoggerType type, LoggerLevel level)
         {
             var sb = new StringBuilder();
