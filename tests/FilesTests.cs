@@ -263,9 +263,10 @@ namespace Tests
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             var received = new ConcurrentQueue<string>();
+            // While error mails are on, the errors that tests running beside this one log are mailed too; the note goes last.
             var server = Task.Run(() =>
             {
-                for (int i = 0; i < 4; i++)
+                while (!received.Any(m => m.Contains("Subject: Note")))
                     ServeSmtp(listener.AcceptTcpClient(), certificate, received);
             });
             ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => true;
@@ -284,7 +285,7 @@ namespace Tests
                 MailHelper.SendEmail("Note", "See the note", "note.txt", attachContent: "perché");
                 MailHelper.SendEmailLog("Log", "Something happened");
                 MailHelper.Init();
-                Assert.True(server.Wait(TimeSpan.FromSeconds(30)));
+                Assert.True(server.Wait(TimeSpan.FromSeconds(60)));
                 MailHelper.Dispose();
             }
             finally
