@@ -118,7 +118,7 @@ namespace Tests
             var shared = new ConcurrentBuffer<object>();
             int replaced = 0, taken = 0;
             shared.OnValueChanged += (s, e) => replaced += e.OldValue != null ? 1 : 0;
-            var producer = System.Threading.Tasks.Task.Run(() => { for (int i = 0; i < 100000; i++) shared.Value = i; });
+            var producer = Task.Run(() => { for (int i = 0; i < 100000; i++) shared.Value = i; });
             while (!producer.IsCompleted)
                 taken += shared.GetValueAndEmpty() != null ? 1 : 0;
             taken += shared.GetValueAndEmpty() != null ? 1 : 0;
