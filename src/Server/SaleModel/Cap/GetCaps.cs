@@ -21,9 +21,9 @@ namespace Common.Service.ServiceModel.Cap
     [System.Serializable]
     public class GetCapsRequest : ServiceStack.IReturn<GetCapsResponse>
     {
-        public GetCapsRequest(Model.Filter.CapTableFilter vatFilter)
+        public GetCapsRequest(Model.Filter.CapTableFilter filter)
         {
-            Filter = vatFilter;
+            Filter = filter;
         }
 
         /// <summary>

@@ -144,9 +144,9 @@ namespace Common.Service.ServiceModel.Vat
     public class GetViewItemsRequest : IReturn<GetViewItemsResponse>
     {
         public ViewItemFilter Filter { get; set; }
-        public GetViewItemsRequest(ViewItemFilter vatFilter)
+        public GetViewItemsRequest(ViewItemFilter filter)
         {
-            Filter = vatFilter;
+            Filter = filter;
         }
     }
 
@@ -169,9 +169,9 @@ namespace Common.Service.ServiceModel.Vat
     public class GetViewItemsCountRequest : IReturn<GetViewItemsCountResponse>
     {
         public ViewItemFilter Filter { get; set; }
-        public GetViewItemsCountRequest(ViewItemFilter vatFilter)
+        public GetViewItemsCountRequest(ViewItemFilter filter)
         {
-            Filter = vatFilter;
+            Filter = filter;
         }
     }
 
@@ -229,9 +229,9 @@ namespace Common.Service.ServiceModel.Vat
     public class GetViewItemReferencesCountRequest : IReturn<GetViewItemReferencesCountResponse>
     {
         public ViewItemReferenceFilter Filter { get; set; }
-        public GetViewItemReferencesCountRequest(ViewItemReferenceFilter vatFilter)
+        public GetViewItemReferencesCountRequest(ViewItemReferenceFilter filter)
         {
-            Filter = vatFilter;
+            Filter = filter;
         }
     }
 
@@ -254,9 +254,9 @@ namespace Common.Service.ServiceModel.Vat
     public class GetViewItemReferencesRequest : IReturn<GetViewItemReferencesResponse>
     {
         public ViewItemReferenceFilter Filter { get; set; }
-        public GetViewItemReferencesRequest(ViewItemReferenceFilter vatFilter)
+        public GetViewItemReferencesRequest(ViewItemReferenceFilter filter)
         {
-            Filter = vatFilter;
+            Filter = filter;
         }
     }
 

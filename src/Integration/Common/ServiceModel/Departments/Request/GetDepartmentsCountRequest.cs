@@ -8,9 +8,9 @@ namespace Common.Service.ServiceModel.Departments
     public class GetDepartmentsCountRequest : IReturn<GetDepartmentsCountResponse>
     {
         public DepartmentFilter Filter { get; set; }
-        public GetDepartmentsCountRequest(DepartmentFilter vatFilter)
+        public GetDepartmentsCountRequest(DepartmentFilter filter)
         {
-            Filter = vatFilter;
+            Filter = filter;
         }
     }
 }

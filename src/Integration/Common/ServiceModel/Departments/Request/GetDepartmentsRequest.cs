@@ -8,9 +8,9 @@ namespace Common.Service.ServiceModel.Departments
     public class GetDepartmentsRequest : IReturn<GetDepartmentsResponse>
     {
         public DepartmentFilter Filter { get; set; }
-        public GetDepartmentsRequest(DepartmentFilter vatFilter)
+        public GetDepartmentsRequest(DepartmentFilter filter)
         {
-            Filter = vatFilter;
+            Filter = filter;
         }
     }
 }

@@ -84,9 +84,9 @@ namespace Common.Service.ServiceModel.Nation
     public class GetNationsRequest : IReturn<GetNationsResponse>
     {
         public NationsFilter Filter { get; set; }
-        public GetNationsRequest(NationsFilter vatFilter)
+        public GetNationsRequest(NationsFilter filter)
         {
-            Filter = vatFilter;
+            Filter = filter;
         }
     }
 

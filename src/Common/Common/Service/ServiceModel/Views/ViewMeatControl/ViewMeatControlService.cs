@@ -9,9 +9,9 @@ namespace Common.Service.ServiceModel.Views.ViewMeatControl
     public class GetViewMeatControlsRequest : IReturn<GetViewMeatControlsResponse>
     {
         public Model.Filter.ViewMeatControlFilter Filter { get; set; }
-        public GetViewMeatControlsRequest(Model.Filter.ViewMeatControlFilter vatFilter)
+        public GetViewMeatControlsRequest(Model.Filter.ViewMeatControlFilter filter)
         {
-            Filter = vatFilter;
+            Filter = filter;
         }
     }
 
