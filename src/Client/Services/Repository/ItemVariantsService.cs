@@ -13,8 +13,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetItemVariantsRequest(filter));
-                return resp;
+                return _service.EncryptedClient.Post(new GetItemVariantsRequest(filter));
             }
             catch (Exception ex)
             {
@@ -40,8 +39,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetItemVariantRequest(listId));
-                return resp;
+                return _service.EncryptedClient.Post(new GetItemVariantRequest(listId));
             }
             catch (Exception ex)
             {
@@ -69,8 +67,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new AddOrUpdateItemVariantRequest(model));
-                return resp;
+                return _service.EncryptedClient.Post(new AddOrUpdateItemVariantRequest(model));
             }
             catch (Exception ex)
             {
@@ -82,8 +79,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new DeleteItemVariantsRequest(models));
-                return resp;
+                return _service.EncryptedClient.Post(new DeleteItemVariantsRequest(models));
             }
             catch (Exception ex)
             {

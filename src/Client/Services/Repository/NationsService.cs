@@ -70,8 +70,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetDefaultNumerationDefaultRequest(custInvoice, true));
-                return resp;
+                return _service.EncryptedClient.Post(new GetDefaultNumerationDefaultRequest(custInvoice, true));
             }
             catch (Exception ex)
             {

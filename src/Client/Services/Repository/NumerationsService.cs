@@ -17,8 +17,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetNumerationsRequest(filter));
-                return resp;
+                return _service.EncryptedClient.Post(new GetNumerationsRequest(filter));
             }
             catch (Exception ex)
             {
@@ -31,8 +30,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetNumerationsCountRequest(filter));
-                return resp;
+                return _service.EncryptedClient.Post(new GetNumerationsCountRequest(filter));
             }
             catch (Exception ex)
             {
@@ -45,8 +43,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new AddOrUpdateNumerationRequest(itemPrefixModel));
-                return resp;
+                return _service.EncryptedClient.Post(new AddOrUpdateNumerationRequest(itemPrefixModel));
             }
             catch (Exception ex)
             {
@@ -59,8 +56,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new DeleteNumerationsRequest(itemPrefixModels));
-                return resp;
+                return _service.EncryptedClient.Post(new DeleteNumerationsRequest(itemPrefixModels));
             }
             catch (Exception ex)
             {
@@ -73,8 +69,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new TakeNumerationRequest(itemPrefixModels, true));
-                return resp;
+                return _service.EncryptedClient.Post(new TakeNumerationRequest(itemPrefixModels, true));
             }
             catch (Exception ex)
             {

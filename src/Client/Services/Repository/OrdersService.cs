@@ -14,8 +14,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetOrdersRequest(filter));
-                return resp;
+                return _service.EncryptedClient.Post(new GetOrdersRequest(filter));
             }
             catch (Exception ex)
             {
@@ -28,8 +27,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetOrderRequest(orderId));
-                return resp;
+                return _service.EncryptedClient.Post(new GetOrderRequest(orderId));
             }
             catch (Exception ex)
             {
@@ -57,8 +55,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new AddOrUpdateOrderRequest(orderModel));
-                return resp;
+                return _service.EncryptedClient.Post(new AddOrUpdateOrderRequest(orderModel));
             }
             catch (Exception ex)
             {
@@ -71,8 +68,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new DeleteOrdersRequest(orderModels));
-                return resp;
+                return _service.EncryptedClient.Post(new DeleteOrdersRequest(orderModels));
             }
             catch (Exception ex)
             {
@@ -127,8 +123,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetPreOrderRequest(supplierId, warehouseId,loadPromo,loadMrp,departmentId));
-                return resp;
+                return _service.EncryptedClient.Post(new GetPreOrderRequest(supplierId, warehouseId,loadPromo,loadMrp,departmentId));
             }
             catch (Exception ex)
             {
@@ -140,8 +135,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new MargeOrdersRequest(orderModelsId));
-                return resp;
+                return _service.EncryptedClient.Post(new MargeOrdersRequest(orderModelsId));
             }
             catch (Exception ex)
             {

@@ -13,8 +13,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetPaymentLeadgerEntryRequest(filter));
-                return resp;
+                return _service.EncryptedClient.Post(new GetPaymentLeadgerEntryRequest(filter));
             }
             catch (Exception ex)
             {
@@ -41,8 +40,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetSummaryPaymentsLegerEntryRequest(paymentsLeadgerEntryFilter));
-                return resp;
+                return _service.EncryptedClient.Post(new GetSummaryPaymentsLegerEntryRequest(paymentsLeadgerEntryFilter));
             }
             catch (Exception ex)
             {

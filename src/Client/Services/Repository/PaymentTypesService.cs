@@ -13,8 +13,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetPaymentTypeRequest(id));
-                return resp;
+                return _service.EncryptedClient.Post(new GetPaymentTypeRequest(id));
             }
             catch (Exception ex)
             {

@@ -12,8 +12,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetPaymentRequest(id));
-                return resp;
+                return _service.EncryptedClient.Post(new GetPaymentRequest(id));
             }
             catch (Exception ex)
             {
@@ -56,8 +55,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new AddOrUpdatePaymentRequest(currModel));
-                return resp;
+                return _service.EncryptedClient.Post(new AddOrUpdatePaymentRequest(currModel));
             }
             catch (Exception ex)
             {
@@ -70,8 +68,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new ConfirmedPaymentRequest(currModel));
-                return resp;
+                return _service.EncryptedClient.Post(new ConfirmedPaymentRequest(currModel));
             }
             catch (Exception ex)
             {
@@ -99,8 +96,7 @@ namespace Client.Services
         {
             try
             {
-                var resp = _service.EncryptedClient.Post(new GetSummaryPaymentsRequest(paymentsFilter));
-                return resp;
+                return _service.EncryptedClient.Post(new GetSummaryPaymentsRequest(paymentsFilter));
             }
             catch (Exception ex)
             {
