@@ -33,7 +33,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (Common.Model.Imports.ImportDocumentModel[]) null;
+      return null;
     }
   }
 
@@ -59,7 +59,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (GetItemLeadgerEntryResponse) null;
+      return null;
     }
   }
 
@@ -85,7 +85,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (GetSummaryItemLegerEntryResponse) null;
+      return null;
     }
   }
 
@@ -98,7 +98,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (GetItemListsResponse) null;
+      return null;
     }
   }
 
@@ -106,12 +106,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<GetItemListResponse>((ServiceStack.IReturn<GetItemListResponse>) new GetItemListRequest(listId));
+      return this._service.EncryptedClient.Post<GetItemListResponse>(new GetItemListRequest(listId));
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (GetItemListResponse) null;
+      return null;
     }
   }
 
@@ -132,12 +132,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<AddOrUpdateItemListResponse>((ServiceStack.IReturn<AddOrUpdateItemListResponse>) new AddOrUpdateItemListRequest(itemListModel));
+      return this._service.EncryptedClient.Post<AddOrUpdateItemListResponse>(new AddOrUpdateItemListRequest(itemListModel));
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (AddOrUpdateItemListResponse) null;
+      return null;
     }
   }
 
@@ -150,7 +150,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (DeleteItemListsResponse) null;
+      return null;
     }
   }
 
@@ -163,7 +163,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (string) null;
+      return null;
     }
   }
 
@@ -176,7 +176,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (PriceGroupsModel[]) null;
+      return null;
     }
   }
 
@@ -190,12 +190,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<GetItemListPriceChangedResponse>((ServiceStack.IReturn<GetItemListPriceChangedResponse>) new GetItemListPriceChangedRequest(fromDate, toDate, onlyStocked, priceGroupId, weighted, excludedDep));
+      return this._service.EncryptedClient.Post<GetItemListPriceChangedResponse>(new GetItemListPriceChangedRequest(fromDate, toDate, onlyStocked, priceGroupId, weighted, excludedDep));
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (GetItemListPriceChangedResponse) null;
+      return null;
     }
   }
 
@@ -212,7 +212,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (GenerateListFromFilterResponse) null;
+      return null;
     }
   }
 
@@ -225,7 +225,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (ItemsCategoryModel[]) null;
+      return null;
     }
   }
 
@@ -248,12 +248,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<AddOrUpdateItemsCategoryResponse>((ServiceStack.IReturn<AddOrUpdateItemsCategoryResponse>) new AddOrUpdateItemsCategoryRequest(itemsCategoryModel, updateImage)).ItemsCategoryModel;
+      return this._service.EncryptedClient.Post<AddOrUpdateItemsCategoryResponse>(new AddOrUpdateItemsCategoryRequest(itemsCategoryModel, updateImage)).ItemsCategoryModel;
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (ItemsCategoryModel) null;
+      return null;
     }
   }
 
@@ -261,7 +261,7 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<DeleteItemsCategoriesResponse>((ServiceStack.IReturn<DeleteItemsCategoriesResponse>) new DeleteItemsCategoriesRequest(new ItemsCategoryModel[1]
+      return this._service.EncryptedClient.Post<DeleteItemsCategoriesResponse>(new DeleteItemsCategoriesRequest(new ItemsCategoryModel[1]
       {
         itemsCategoryModel
       })).Result;
@@ -283,7 +283,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantIngredientModel[]) null;
+      return null;
     }
   }
 
@@ -296,7 +296,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantIngredientModel) null;
+      return null;
     }
   }
 
@@ -318,12 +318,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<AddOrUpdateRestaurantIngredientResponse>((ServiceStack.IReturn<AddOrUpdateRestaurantIngredientResponse>) new AddOrUpdateRestaurantIngredientRequest(model)).RestaurantIngredientModel;
+      return this._service.EncryptedClient.Post<AddOrUpdateRestaurantIngredientResponse>(new AddOrUpdateRestaurantIngredientRequest(model)).RestaurantIngredientModel;
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantIngredientModel) null;
+      return null;
     }
   }
 
@@ -331,7 +331,7 @@ public partial class Service
   {
     try
     {
-      return ((ResponseModel) this._service.EncryptedClient.Post<DeleteRestaurantIngredientsResponse>(new DeleteRestaurantIngredientsRequest(models))).Result;
+      return this._service.EncryptedClient.Post<DeleteRestaurantIngredientsResponse>(new DeleteRestaurantIngredientsRequest(models)).Result;
     }
     catch (Exception ex)
     {
@@ -349,7 +349,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantHallModel[]) null;
+      return null;
     }
   }
 
@@ -362,7 +362,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantHallModel) null;
+      return null;
     }
   }
 
@@ -383,12 +383,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<AddOrUpdateRestaurantHallResponse>((ServiceStack.IReturn<AddOrUpdateRestaurantHallResponse>) new AddOrUpdateRestaurantHallRequest(model)).RestaurantHallModel;
+      return this._service.EncryptedClient.Post<AddOrUpdateRestaurantHallResponse>(new AddOrUpdateRestaurantHallRequest(model)).RestaurantHallModel;
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantHallModel) null;
+      return null;
     }
   }
 
@@ -396,7 +396,7 @@ public partial class Service
   {
     try
     {
-      return ((ResponseModel) this._service.EncryptedClient.Post<DeleteRestaurantHallsResponse>(new DeleteRestaurantHallsRequest(models))).Result;
+      return this._service.EncryptedClient.Post<DeleteRestaurantHallsResponse>(new DeleteRestaurantHallsRequest(models)).Result;
     }
     catch (Exception ex)
     {
@@ -414,7 +414,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantTableModel[]) null;
+      return null;
     }
   }
 
@@ -427,7 +427,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantTableModel) null;
+      return null;
     }
   }
 
@@ -448,12 +448,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<AddOrUpdateRestaurantTableResponse>((ServiceStack.IReturn<AddOrUpdateRestaurantTableResponse>) new AddOrUpdateRestaurantTableRequest(model)).RestaurantTableModel;
+      return this._service.EncryptedClient.Post<AddOrUpdateRestaurantTableResponse>(new AddOrUpdateRestaurantTableRequest(model)).RestaurantTableModel;
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantTableModel) null;
+      return null;
     }
   }
 
@@ -466,7 +466,7 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<AddRestaurantTableOnTheFlyResponse>((ServiceStack.IReturn<AddRestaurantTableOnTheFlyResponse>) new AddRestaurantTableOnTheFlyRequest(hallId, table, seats, onlyForThisService, createdBy));
+      return this._service.EncryptedClient.Post<AddRestaurantTableOnTheFlyResponse>(new AddRestaurantTableOnTheFlyRequest(hallId, table, seats, onlyForThisService, createdBy));
     }
     catch (Exception ex)
     {
@@ -479,7 +479,7 @@ public partial class Service
   {
     try
     {
-      return ((ResponseModel) this._service.EncryptedClient.Post<DeleteRestaurantTablesResponse>(new DeleteRestaurantTablesRequest(models))).Result;
+      return this._service.EncryptedClient.Post<DeleteRestaurantTablesResponse>(new DeleteRestaurantTablesRequest(models)).Result;
     }
     catch (Exception ex)
     {
@@ -498,7 +498,7 @@ public partial class Service
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantHallDecorationModel[]) null;
+      return null;
     }
   }
 
@@ -507,12 +507,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<AddOrUpdateRestaurantHallDecorationResponse>((ServiceStack.IReturn<AddOrUpdateRestaurantHallDecorationResponse>) new AddOrUpdateRestaurantHallDecorationRequest(model)).RestaurantHallDecorationModel;
+      return this._service.EncryptedClient.Post<AddOrUpdateRestaurantHallDecorationResponse>(new AddOrUpdateRestaurantHallDecorationRequest(model)).RestaurantHallDecorationModel;
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (RestaurantHallDecorationModel) null;
+      return null;
     }
   }
 
@@ -520,7 +520,7 @@ public partial class Service
   {
     try
     {
-      return ((ResponseModel) this._service.EncryptedClient.Post<DeleteRestaurantHallDecorationsResponse>((ServiceStack.IReturn<DeleteRestaurantHallDecorationsResponse>) new DeleteRestaurantHallDecorationsRequest(models))).Result;
+      return this._service.EncryptedClient.Post<DeleteRestaurantHallDecorationsResponse>(new DeleteRestaurantHallDecorationsRequest(models)).Result;
     }
     catch (Exception ex)
     {
@@ -533,12 +533,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<ResetRestaurantHallLayoutResponse>((ServiceStack.IReturn<ResetRestaurantHallLayoutResponse>) new ResetRestaurantHallLayoutRequest(hallId));
+      return this._service.EncryptedClient.Post<ResetRestaurantHallLayoutResponse>(new ResetRestaurantHallLayoutRequest(hallId));
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (ResetRestaurantHallLayoutResponse) null;
+      return null;
     }
   }
 
@@ -548,12 +548,12 @@ public partial class Service
   {
     try
     {
-      return this._service.EncryptedClient.Post<MergeRestaurantTablesResponse>((ServiceStack.IReturn<MergeRestaurantTablesResponse>) new MergeRestaurantTablesRequest(tableIds, groupModel));
+      return this._service.EncryptedClient.Post<MergeRestaurantTablesResponse>(new MergeRestaurantTablesRequest(tableIds, groupModel));
     }
     catch (Exception ex)
     {
       Logger.Error(ex);
-      return (MergeRestaurantTablesResponse) null;
+      return null;
     }
   }
 }
