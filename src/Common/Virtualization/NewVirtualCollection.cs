@@ -687,8 +687,8 @@ namespace VisualApplicationFramework.Controls.Virtualization
                         var k = i + (page * this.PageSize);
                         if (_dictionary.ContainsKey(k))
                         {
-                            _loadedIds.Remove(_dictionary[i + page * this.PageSize].ID);
-                            _dictionary.Remove(i + page * this.PageSize);
+                            _loadedIds.Remove(_dictionary[k].ID);
+                            _dictionary.Remove(k);
                         }
                     }
                 }
