@@ -1,5 +1,6 @@
 using System.Net;
 using Client.ObjectProviders;
+using Common.GlobalProperties;
 using Common.Model;
 using Common.Model.Filter;
 using Common.Model.Internal;
@@ -24,7 +25,7 @@ namespace Tests
         [Fact]
         public void ConnectsLogsInAndOut()
         {
-            var manager = new ClientManagerService(ServerFixture.User, ServerFixture.Password, "127.0.0.1:" + _server.Port, 43);
+            var manager = new ClientManagerService(ServerFixture.User, ServerFixture.Password, "127.0.0.1:" + _server.Port, GlobalStaticMethods.Version);
             Assert.True(manager.Connect().Result);
             var login = manager.Login();
             Assert.True(login.Result);
@@ -40,7 +41,7 @@ namespace Tests
             var (auth, events) = ServiceHelper.TryConnectAsync(ServerFixture.User, "wrong", _server.Port.ToString(), "127.0.0.1").Result;
             Assert.Null(events);
             Assert.Equal("-1", auth.ResponseStatus.ErrorCode);
-            Assert.False(new ClientManagerService(ServerFixture.User, "wrong", "127.0.0.1", 43, _server.Port).Connect().Result);
+            Assert.False(new ClientManagerService(ServerFixture.User, "wrong", "127.0.0.1", GlobalStaticMethods.Version, _server.Port).Connect().Result);
         }
 
         [Fact]
@@ -83,7 +84,7 @@ namespace Tests
             listener.Stop();
             var server = new NerpServer.Server(port, ServerFixture.User, ServerFixture.Password);
             server.Start();
-            var manager = new ClientManagerService(ServerFixture.User, ServerFixture.Password, "127.0.0.1", 43, port);
+            var manager = new ClientManagerService(ServerFixture.User, ServerFixture.Password, "127.0.0.1", GlobalStaticMethods.Version, port);
             Assert.True(manager.Connect().Result);
             var disconnected = new TaskCompletionSource<bool>();
             manager.OnDisconnect += (s, e) => disconnected.TrySetResult(true);

@@ -1,6 +1,7 @@
 using Client.ObjectProviders;
 using Client.Services;
 using Common.Enum;
+using Common.GlobalProperties;
 using Common.Model;
 using Common.Model.Filter;
 using Common.Service.ServiceModel.Restaurant.Request;
@@ -128,7 +129,7 @@ namespace Tests
         [Fact]
         public void WithoutConnectionCallsAnswerTheirEmptyValues()
         {
-            var service = new Service(new ClientManagerService(ServerFixture.User, ServerFixture.Password, "127.0.0.1", 43, _server.Port));
+            var service = new Service(new ClientManagerService(ServerFixture.User, ServerFixture.Password, "127.0.0.1", GlobalStaticMethods.Version, _server.Port));
             Assert.Null(service.GetRestaurantHalls(new RestaurantHallsFilter()));
             Assert.Equal(0, service.GetRestaurantTablesCount(new RestaurantTablesFilter()));
             Assert.False(service.DeleteRestaurantPrinters(new RestaurantPrinterModel[0]));

@@ -1,6 +1,7 @@
 using System.Net;
 using System.Net.Sockets;
 using Client.Services;
+using Common.GlobalProperties;
 using CR_ClientManagerService;
 using Xunit;
 
@@ -31,7 +32,7 @@ namespace Tests
 
         public ClientManagerService Connect(string user, string password)
         {
-            var manager = new ClientManagerService(user, password, "127.0.0.1", 43, Port);
+            var manager = new ClientManagerService(user, password, "127.0.0.1", GlobalStaticMethods.Version, Port);
             if (manager.Connect().Result)
             {
                 Assert.True(manager.Login().Result);

@@ -1,11 +1,12 @@
 // The start of a program that uses this library: connect to a NERP server, log in, add two VAT rates,
 // list them, log out.   mono VatRates.exe <host:port> <user> <password>
 using Client.Services;
+using Common.GlobalProperties;
 using Common.Model;
 using Common.Model.Filter;
 using CR_ClientManagerService;
 
-var manager = new ClientManagerService(args[1], args[2], args[0], 43);
+var manager = new ClientManagerService(args[1], args[2], args[0], GlobalStaticMethods.Version);
 if (!await manager.Connect() || !manager.Login().Result)
 {
     Console.WriteLine("Cannot connect or log in to " + args[0]);
