@@ -1,4 +1,3 @@
-using System.Reflection;
 using Client.ObjectProviders;
 using Common.Enum;
 using Common.Model;
@@ -29,8 +28,7 @@ namespace Tests
 
         private void seed(params Models[] models)
         {
-            var store = _server.Server.Store;
-            store.Reply(new AddOrUpdateSeedRequest { Models = models });
+            _server.Server.Store.Reply(new AddOrUpdateSeedRequest { Models = models });
         }
 
         [Fact]

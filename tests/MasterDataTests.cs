@@ -1,4 +1,3 @@
-using System.Reflection;
 using Client.ObjectProviders;
 using Client.Services;
 using Common.Enum;
@@ -166,8 +165,7 @@ namespace Tests
         public void AccountingLedgerGrid()
         {
             var entries = new[] { new AccountingLeadgerEntryModel(), new AccountingLeadgerEntryModel() };
-            var store = _server.Server.Store;
-            store.Reply(new AddOrUpdateLedgerEntries { Models = entries });
+            _server.Server.Store.Reply(new AddOrUpdateLedgerEntries { Models = entries });
             Pages(new AccountingLeadgerEntryProvider(Service, () => new AccountingLeadgerEntryFilter()), entries[1]);
         }
 
