@@ -10,13 +10,13 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The item jobs whose Service methods are in the files that span several domains.</summary>
+    /// <summary>Items through Service: codes and prices, categories, the item master, supplier references, item lists, the handheld buffer and PLU.</summary>
     [Collection("server")]
-    public class ItemsSpanTests
+    public class ItemMasterDataTests
     {
         private readonly ServerFixture _server;
 
-        public ItemsSpanTests(ServerFixture server)
+        public ItemMasterDataTests(ServerFixture server)
         {
             _server = server;
         }
