@@ -443,12 +443,10 @@ namespace Common.Helper
                 y = detectNoCrop.Y;
             }
 
-            System.Drawing.Rectangle crop = new System.Drawing.Rectangle(x,
+            return new System.Drawing.Rectangle(x,
                                                         y,
                                                         width,
                                                         height);
-
-            return crop;
         }
     }
 }
