@@ -13,17 +13,17 @@ namespace Common.Helper
     {
         public static IWorkbook ReadWorkbook(string path)
         {
-            IWorkbook hssfworkbook = null;
+            IWorkbook workbook = null;
             FileStream fs = null;
             try
             {
                 fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                try { hssfworkbook = new XSSFWorkbook(fs, false); }
-                catch { hssfworkbook = null; }
-                if (hssfworkbook != null) return hssfworkbook;
+                try { workbook = new XSSFWorkbook(fs, false); }
+                catch { workbook = null; }
+                if (workbook != null) return workbook;
                 fs.Position = 0;
-                hssfworkbook = new HSSFWorkbook(fs);
-                return hssfworkbook;
+                workbook = new HSSFWorkbook(fs);
+                return workbook;
             }
             catch (Exception e) {Logger.Error(e); return null; }
             finally { if (fs != null) { fs.Dispose(); } }

@@ -22,21 +22,21 @@ namespace Common.Helper
 
                 using (var searcher = new System.Management.ManagementObjectSearcher("select * from Win32_VideoController"))
                 {
-                    foreach (System.Management.ManagementObject envVar in searcher.Get())
+                    foreach (System.Management.ManagementObject videoController in searcher.Get())
                     {
-                        String name = envVar["Name"].ToString();
+                        String name = videoController["Name"].ToString();
 
                         Logger.DebugInfo(
-                                "Name  -  " + envVar["Name"]?.ToString() + "<" + "/" + "br>" +
-                                "DeviceID  -  " + envVar["DeviceID"]?.ToString() + "<" + "/" + "br>" +
-                                "AdapterRAM  -  " + envVar["AdapterRAM"]?.ToString() + "<" + "/" + "br>" +
-                                "AdapterDACType  -  " + envVar["AdapterDACType"]?.ToString() + "<" + "/" + "br>" +
-                                "Monochrome  -  " + envVar["Monochrome"]?.ToString() + "<" + "/" + "br>" +
-                                "InstalledDisplayDrivers  -  " + envVar["InstalledDisplayDrivers"]?.ToString() + "<" + "/" + "br>" +
-                                "DriverVersion  -  " + envVar["DriverVersion"]?.ToString() + "<" + "/" + "br>" +
-                                "VideoProcessor  -  " + envVar["VideoProcessor"]?.ToString() + "<" + "/" + "br>" +
-                                "VideoArchitecture  -  " + envVar["VideoArchitecture"]?.ToString() + "<" + "/" + "br>" +
-                                "VideoMemoryType  -  " + envVar["VideoMemoryType"]?.ToString() + "<" + "/" + "br>"
+                                "Name  -  " + videoController["Name"]?.ToString() + "<" + "/" + "br>" +
+                                "DeviceID  -  " + videoController["DeviceID"]?.ToString() + "<" + "/" + "br>" +
+                                "AdapterRAM  -  " + videoController["AdapterRAM"]?.ToString() + "<" + "/" + "br>" +
+                                "AdapterDACType  -  " + videoController["AdapterDACType"]?.ToString() + "<" + "/" + "br>" +
+                                "Monochrome  -  " + videoController["Monochrome"]?.ToString() + "<" + "/" + "br>" +
+                                "InstalledDisplayDrivers  -  " + videoController["InstalledDisplayDrivers"]?.ToString() + "<" + "/" + "br>" +
+                                "DriverVersion  -  " + videoController["DriverVersion"]?.ToString() + "<" + "/" + "br>" +
+                                "VideoProcessor  -  " + videoController["VideoProcessor"]?.ToString() + "<" + "/" + "br>" +
+                                "VideoArchitecture  -  " + videoController["VideoArchitecture"]?.ToString() + "<" + "/" + "br>" +
+                                "VideoMemoryType  -  " + videoController["VideoMemoryType"]?.ToString() + "<" + "/" + "br>"
                             );
 
                         if (name.ToUpper().Contains("NVIDIA"))
